@@ -7,7 +7,6 @@ using System.Linq;
 using System.Management;
 using System.Windows.Forms;
 using DevComponents.DotNetBar.Controls;
-using GenerateReportApp;
 using THOR_Offline_Monitor.Entities;
 using BrataVan.DataAccess;
 using BrataVan.Entities;

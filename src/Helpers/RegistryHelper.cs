@@ -3,7 +3,7 @@ using System;
 using System.Security.Principal;
 using System.Management;
 
-namespace Helpers
+namespace BrataVan.Helpers
 {
     /// <summary>
     /// Reads, writes and optionally watches one string value under a registry subkey, raising
@@ -34,10 +34,10 @@ namespace Helpers
             _subkey = subKey;
             _valueKeyName = valueKeyName;
 
-            // Under HKEY_USERS the path goes through the current user's SID, so each Windows
-            // account gets its own value.
+            // Under HKEY_USERS the path goes through the current user's own hive,
+            // HKEY_CURRENT_USER, so each account gets its own value.
             if (hive == "HKEY_USERS")
-                _path = hive + "\\" + WindowsIdentity.GetCurrent().User.Value + "\\" + subKey;
+                _path = "HKEY_CURRENT_USER\\" + subKey;
             else
                 _path = hive + "\\" + subKey;
 
