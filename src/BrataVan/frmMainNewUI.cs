@@ -16,6 +16,7 @@ using System.IO;
 using Reporting;
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
+using Point = System.Drawing.Point;
 
 namespace BrataVan
 {
