@@ -869,9 +869,9 @@ namespace BrataVan
 
                 // File name: machine id, component id and the new attachment id joined by "-" in a
                 // Pictures folder under the start-up path. The new Guid keeps names unique.
-                var root = Application.StartupPath.ToString() + @"\Pictures\"
-                                + selectedComp.MachineID.ToString() + "-" + selectedComp.ComponentID.ToString() + "-"
-                                + newReportComponentAttachmentID.ToString() + extension;
+                var root = Path.Combine(Application.StartupPath.ToString(), "Pictures",
+                                selectedComp.MachineID.ToString() + "-" + selectedComp.ComponentID.ToString() + "-"
+                                + newReportComponentAttachmentID.ToString() + extension);
                 if (newImage != null)
                 {
                     var bm = new Bitmap(newImage);

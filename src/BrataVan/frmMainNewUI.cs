@@ -364,11 +364,11 @@ namespace BrataVan
                     selectedReport.Observation = txtObservation.Text;
                     selectedReport.Recommendation = txtAction.Text;
                     selectedReport.Path = PicMachine.ImageLocation;
-                    selectedReport.Site = cboSites.SelectedText;
+                    selectedReport.Site = cboSites.Text;
                     selectedReport.SiteID = Guid.Parse(cboSites.SelectedValue.ToString());
-                    selectedReport.Department = cboDepartments.SelectedText;
+                    selectedReport.Department = cboDepartments.Text;
                     selectedReport.DepID = Guid.Parse(cboDepartments.SelectedValue.ToString());
-                    selectedReport.Plant = cboPlants.SelectedText;
+                    selectedReport.Plant = cboPlants.Text;
                     selectedReport.PlantID = Guid.Parse(cboPlants.SelectedValue.ToString());
                     // The ID returned by the insert is kept, so the next save updates this report
                     // instead of inserting another.
@@ -1169,7 +1169,7 @@ namespace BrataVan
                     {
                         Directory.CreateDirectory(Application.StartupPath.ToString() + "\\Pictures");
                     }
-                    string newFileName = Application.StartupPath.ToString() + "\\Pictures\\" + selectedMachine.MachineID.ToString() + extension;
+                    string newFileName = Path.Combine(Application.StartupPath.ToString(), "Pictures", selectedMachine.MachineID.ToString() + extension);
                     Bitmap bmp = new Bitmap(selectedFileName);
                     bmp.Save(newFileName);
 

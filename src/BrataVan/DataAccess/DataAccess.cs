@@ -291,14 +291,14 @@ namespace BrataVan.DataAccess
         }
 
         /// <summary>
-        /// Returns the component of the first sub-report found for the report. It throws if the
-        /// report has none.
+        /// Returns the component of the first sub-report found for the report, or Guid.Empty when
+        /// the report has none.
         /// </summary>
         public Guid GetComponentIDFromReportID(Guid ReportID)
         {
             using (IDbConnection connection = new SqlConnection(DBName.connectionString))
             {
-                Guid CompID = connection.QueryFirst<Guid>(@"SELECT CompID FROM ReportComponents WHERE ReportID = @ReportID", new { ReportID = ReportID });
+                Guid CompID = connection.QueryFirstOrDefault<Guid>(@"SELECT CompID FROM ReportComponents WHERE ReportID = @ReportID", new { ReportID = ReportID });
                 return CompID;
             }
         }
