@@ -14,7 +14,7 @@ trap stop_all EXIT
 su postgres -c "dropdb --if-exists bratavantest"
 load_database BrataVanTest
 start_standin
-RUNNER=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
+RUNNER=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 cd "$TESTOUT"
 set +e
 xvfb-run -a -s "-screen 0 1600x1000x24" mono "$RUNNER" BrataVan.Tests.dll -noappdomain -parallel none -xml results.xml

@@ -1,0 +1,193 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+using BrataVan.DataAccess;
+using THOR_Offline_Monitor.Entities;
+using Xunit;
+
+namespace BrataVan.Tests
+{
+    /// <summary>
+    /// The database jobs, through DataAccess as the program calls it, over a real SqlConnection to
+    /// the SQL Server stand-in.
+    /// </summary>
+    public class DataAccessTests
+    {
+        private readonly DataAccess.DataAccess da = new DataAccess.DataAccess();
+
+        public DataAccessTests()
+        {
+            TestDb.Use();
+        }
+
+        [Fact]
+        public void MachineListShowsEachMachinesLatestStatusAndFiltersByRoute()
+        {
+            DataTable machines = da.GetMachinesWithStatus();
+            var status = machines.Rows.Cast<DataRow>().ToDictionary(r => (Guid)r["MachineID"], r => r["Status"].ToString());
+            Assert.Equal("Orange", status[TestDb.CoolingFan]);
+            Assert.Equal("Green", status[TestDb.FeedPump]);
+            Assert.Equal("Red", status[TestDb.Gearbox]);
+            Assert.Equal(new[] { "Cooling Fan CF-101", "Feed Pump FP-202", "Gearbox GB-303" },
+                machines.Rows.Cast<DataRow>().Select(r => r["MachineName"].ToString()).ToArray());
+
+            DataTable onRoute = da.GetMachinesWithStatus(Route: "North Route");
+            Assert.Equal(new[] { TestDb.CoolingFan, TestDb.FeedPump }, onRoute.Rows.Cast<DataRow>().Select(r => (Guid)r["MachineID"]).OrderBy(g => g).ToArray());
+        }
+
+        [Fact]
+        public void MachineLoadsWithItsReportsAndComponents()
+        {
+            Machine machine = da.GetMachine(TestDb.CoolingFan);
+            Assert.Equal("CF-101", machine.MachineNumber);
+            Assert.Equal(1485m, machine.InputSpeed);
+
+            var reports = da.GetReportsFromMachine(TestDb.CoolingFan);
+            Assert.Equal(new[] { new DateTime(2026, 5, 10), new DateTime(2026, 3, 12) }, reports.Select(r => r.Date).ToArray());
+
+            var components = da.GetComponentByOrder(TestDb.CoolingFan);
+            Assert.Equal(new[] { "Motor", "Fan" }, components.Select(c => c.ComponentName).ToArray());
+        }
+
+        [Fact]
+        public void ReportTextsFallBackToThePreviousReportWhenEmpty()
+        {
+            Report report = da.GetReport(TestDb.FanReportMay);
+            Assert.Equal("Fan unbalance confirmed.", report.Abstract);
+            // Action is empty in May, so March's text shows; Recommendation never inherits.
+            Assert.Equal("Clean the fan wheel.", report.Action);
+            Assert.Equal("Balance within 2 weeks.", report.Recommendation);
+        }
+
+        [Fact]
+        public void NewReportIsInsertedThenUpdated()
+        {
+            Report report = new Report()
+            {
+                MachineID = TestDb.Gearbox, MachineName = "Gearbox GB-303", Site = "Riverside Mill", Plant = "Pulp Plant", Department = "Utilities",
+                SiteID = new Guid("51000000-0000-4000-8000-000000000001"), PlantID = new Guid("52000000-0000-4000-8000-000000000001"), DepID = new Guid("53000000-0000-4000-8000-000000000001"),
+                Abstract = "a", Observation = "o", Diagnostic = "d", Recommendation = "r", Action = "x", Path = ""
+            };
+            try
+            {
+                report.ReportID = da.InsertReport(report);
+                Assert.NotEqual(Guid.Empty, report.ReportID);
+                report = da.GetReport(report.ReportID);
+                report.Abstract = "Bearing replaced.";
+                da.updateReport(report);
+
+                Report stored = da.GetReport(report.ReportID);
+                Assert.Equal("Bearing replaced.", stored.Abstract);
+                Assert.Equal("Riverside Mill", stored.Site);
+                Assert.Equal("-1", stored.Status);
+            }
+            finally
+            {
+                TestDb.Execute("DELETE FROM Reports WHERE ReportId = @id", new { id = report.ReportID });
+            }
+        }
+
+        [Fact]
+        public void GreasePointStateIsStored()
+        {
+            Guid point = new Guid("a0000000-0000-4000-8000-000000000201");
+            da.updatePointGrease(point, 1);
+            Assert.Equal(1, da.GetPointFromMachineOrder(TestDb.FeedPump).Single(p => p.PointID == point).Grease);
+            da.updatePointGrease(point, 0);
+            Assert.Equal(0, da.GetPointFromMachineOrder(TestDb.FeedPump).Single(p => p.PointID == point).Grease);
+        }
+
+        [Fact]
+        public void EntryRatingIsStoredAndTheReportRatingFollows()
+        {
+            ReportComponents entry = da.GetSubReportsFromReport(new Guid("2e000000-0000-4000-8000-000000000031")).Single();
+            entry.Rating = "Orange";
+            da.updateReportComponentRating(entry);
+            Assert.Equal("Orange", TestDb.Scalar<string>("SELECT Rating FROM ReportComponents WHERE ReportComponentId = @id", new { id = entry.ReportComponentId }));
+            Assert.Equal("Orange", da.GetReport(entry.ReportID).Rating);
+            entry.Rating = "Red";
+            da.updateReportComponentRating(entry);
+            Assert.Equal("Red", da.GetReport(entry.ReportID).Rating);
+        }
+
+        [Fact]
+        public void ShowDateIsSetForEveryEntryOfThatDate()
+        {
+            Guid motorEntry = new Guid("3c000000-0000-4000-8000-000000002221");
+            da.updateReportComponentShowDate(motorEntry, false);
+            Assert.False(TestDb.Scalar<bool>("SELECT ShowDate FROM ReportComponents WHERE ReportComponentId = @id", new { id = motorEntry }));
+            Assert.True(TestDb.Scalar<bool>("SELECT ShowDate FROM ReportComponents WHERE ReportComponentId = @id", new { id = new Guid("3c000000-0000-4000-8000-000000002222") }));
+            da.updateReportComponentShowDate(motorEntry, true);
+            Assert.True(TestDb.Scalar<bool>("SELECT ShowDate FROM ReportComponents WHERE ReportComponentId = @id", new { id = motorEntry }));
+        }
+
+        [Fact]
+        public void AttachmentIsInsertedThenUpdatedInPlace()
+        {
+            var attachment = new ReportComponentAttachements()
+            {
+                ReportComponentAttachmentId = Guid.NewGuid(), ReportComponentId = TestDb.FanEntryMay, Name = "Fan NDE", Point = "Fan NDE", Dir = 1,
+                Type = "Waveform", TypeDetails = "Acceleration", Annotation = "first", Picture = new byte[] { 1, 2, 3 }, ShowImageReport = true, OrderImage = 2
+            };
+            try
+            {
+                da.updateReportAttahement(attachment);
+                attachment.Annotation = "second";
+                attachment.OrderImage = 0;
+                attachment.ShowImageReport = false;
+                da.updateReportAttahement(attachment);
+
+                var stored = da.GetSubReportAttachementByReportComponentAttachmentId(attachment.ReportComponentAttachmentId).Single();
+                Assert.Equal("second", stored.Annotation);
+                Assert.Equal(0, stored.OrderImage);
+                Assert.False(stored.ShowImageReport);
+                Assert.Equal(new byte[] { 1, 2, 3 }, stored.Picture);
+                Assert.Equal(2, da.GetSubReportsAttachements(TestDb.FanEntryMay).Count);
+            }
+            finally
+            {
+                da.deleteReportComponentAttachment(attachment);
+            }
+        }
+
+        [Fact]
+        public void UnknownDatabaseIsRefusedWith4060()
+        {
+            var builder = new SqlConnectionStringBuilder(TestDb.ConnectionString) { InitialCatalog = "NoSuchDatabase" };
+            using (var connection = new SqlConnection(builder.ConnectionString))
+            {
+                var ex = Assert.Throws<SqlException>(() => connection.Open());
+                Assert.Equal(4060, ex.Number);
+            }
+        }
+
+        [Fact]
+        public void CalcStatusGradesTheWorstMeasurementAgainstItsAlarms()
+        {
+            DateTime may = new DateTime(2026, 5, 10, 9, 30, 0);
+            Assert.Equal(1, da.calcStatus(TestDb.CoolingFan, 0, 1, may));   // all below pre-alarm
+            Assert.Equal(3, da.calcStatus(TestDb.CoolingFan, 0, 3, may));   // OVELO 5.2 between alarm and danger
+            Assert.Equal(-1, da.calcStatus(TestDb.CoolingFan, 0, 1, may.AddDays(1)));   // nothing measured that day
+        }
+
+        [Fact]
+        public void ComponentEntriesComeOnePerDateNewestFirst()
+        {
+            Guid duplicate = Guid.NewGuid();
+            TestDb.Execute("INSERT INTO ReportComponents (ReportComponentId, ReportID, CompID, CompName, Status, Rating, Observation, Date, ShowDate, UpdatedOn) VALUES (@id, @report, @comp, 'Fan', 'Red', 'Red', 'later', @date, 1, @updated)",
+                new { id = duplicate, report = TestDb.FanReportMay, comp = TestDb.FanComponent, date = new DateTime(2026, 5, 10), updated = new DateTime(2026, 6, 1) });
+            try
+            {
+                var entries = da.GetSubReportsFromComp(TestDb.FanComponent, 5);
+                Assert.Equal(new[] { new DateTime(2026, 5, 10), new DateTime(2026, 3, 12) }, entries.Select(e => e.Date).ToArray());
+                Assert.Equal(duplicate, entries[0].ReportComponentId);
+                Assert.Single(da.GetSubReportsFromComp(TestDb.FanComponent, 1));
+            }
+            finally
+            {
+                TestDb.Execute("DELETE FROM ReportComponents WHERE ReportComponentId = @id", new { id = duplicate });
+            }
+        }
+    }
+}
