@@ -176,7 +176,7 @@ namespace BrataVan.Tests
         {
             Guid duplicate = Guid.NewGuid();
             TestDb.Execute("INSERT INTO ReportComponents (ReportComponentId, ReportID, CompID, CompName, Status, Rating, Observation, Date, ShowDate, UpdatedOn) VALUES (@id, @report, @comp, 'Fan', 'Red', 'Red', 'later', @date, 1, @updated)",
-                new { id = duplicate, report = TestDb.FanReportMay, comp = TestDb.FanComponent, date = new DateTime(2026, 5, 10), updated = new DateTime(2026, 6, 1) });
+                new { id = duplicate, report = TestDb.FanReportMay, comp = TestDb.FanComponent, date = new DateTime(2026, 5, 10), updated = DateTime.Now.AddDays(1) });
             try
             {
                 var entries = da.GetSubReportsFromComp(TestDb.FanComponent, 5);
