@@ -11,13 +11,13 @@ TESTOUT="$TESTS/bin/Debug/net48"
 cp "$OUT/libuser32.so" "$TESTOUT/"
 start_postgres
 trap stop_all EXIT
-su postgres -c "dropdb --if-exists bratavantest"
+su postgres -c "dropdb --force --if-exists bratavantest"
 load_database BrataVanTest
 start_standin
 RUNNER=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 cd "$TESTOUT"
 set +e
-xvfb-run -a -s "-screen 0 1600x1000x24" mono "$RUNNER" BrataVan.Tests.dll -noappdomain -parallel none -xml results.xml
+xvfb-run -a -s "-screen 0 1600x1000x24" mono "$RUNNER" BrataVan.Tests.dll -parallel none -xml results.xml
 rc=$?
 set -e
 total=$(grep -oE 'total="[0-9]+"' results.xml | head -1 | grep -oE '[0-9]+')

@@ -1365,6 +1365,8 @@ namespace BrataVan
                     selectedMachine.MachineID = Guid.Parse(dgMachineLists.Rows[e.RowIndex].Cells["MachineIDColumn"].Value.ToString());
                     GlobalVariables.DatabaseTXTFileContent.Line_6_MACHINE = selectedMachine.MachineID;
                     SetMachineParameters();
+                    flowLayoutPanel_GreasingPoints.Controls.Clear();
+                    GetPointsToGrease();
                     GetReports();
                     if (dgReports.Rows.Count > 0)
                     {
@@ -1857,8 +1859,8 @@ namespace BrataVan
         }
 
         /// <summary>
-        /// Matches a lower-cased machine name against the typed text as entered, so text with
-        /// capitals finds nothing. Empty text restores the full list.
+        /// Matches the machine name against the typed text, both lower-cased. Empty text restores
+        /// the full list.
         /// </summary>
         private void txtSearchMachine_TextChanged(object sender, EventArgs e)
         {
@@ -1874,7 +1876,7 @@ namespace BrataVan
 
                     foreach (DataRow dataRow in _FullMachineList.Rows)
                     {
-                        if (dataRow["MachineName"].ToString().ToLower().Contains(txt.Text))
+                        if (dataRow["MachineName"].ToString().ToLower().Contains(txt.Text.ToLower()))
                         {
                             DataRow dr = filterDatatable.NewRow();
                             dr["Status"] = dataRow["Status"].ToString();

@@ -31,7 +31,7 @@ sealed class Session : IDisposable
     public Session(string pgConn, string database)
     {
         db = database.ToLowerInvariant();
-        Pg = new NpgsqlConnection(new NpgsqlConnectionStringBuilder(pgConn) { Database = db, IncludeErrorDetail = true }.ConnectionString);
+        Pg = new NpgsqlConnection(new NpgsqlConnectionStringBuilder(pgConn) { Database = db, IncludeErrorDetail = true, Pooling = false }.ConnectionString);
         Pg.Open();
         if (initialised.TryAdd(db, true)) { try { InitDatabase(Pg); } catch { initialised.TryRemove(db, out _); throw; } }
         Exec("SET DateStyle = 'ISO, MDY'");

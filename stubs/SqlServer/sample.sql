@@ -21,9 +21,9 @@ INSERT INTO dbo.PlantTable ([PlantID], [PlantName], [SiteName]) VALUES ('5200000
 INSERT INTO dbo.DepTable ([DepID], [DepName], [PlantName]) VALUES ('53000000-0000-4000-8000-000000000001', N'Utilities', N'Pulp Plant');
 
 INSERT INTO dbo.MachineTable ([MachineID], [MachineName], [DepName], [DepID], [Power], [PowerUnit], [InstallationDate], [Info], [InputSpeed], [SpeedUnit], [MachineNumber], [type], [IsoCat], [alarmState]) VALUES
-  ('4d000000-0000-4000-8000-000000000001', N'Cooling Fan CF-101', N'Utilities', '53000000-0000-4000-8000-000000000001', 55.00, N'kW', '2019-06-01 00:00:00', N'Induced draft fan, belt driven', 1485.00, N'RPM', N'CF-101', N'Fan', 2, 0),
-  ('4d000000-0000-4000-8000-000000000002', N'Feed Pump FP-202', N'Utilities', '53000000-0000-4000-8000-000000000001', 30.00, N'kW', '2020-02-15 00:00:00', N'Boiler feed pump', 2960.00, N'RPM', N'FP-202', N'Pump', 2, 0),
-  ('4d000000-0000-4000-8000-000000000003', N'Gearbox GB-303', N'Utilities', '53000000-0000-4000-8000-000000000001', 75.00, N'HP', '2018-09-20 00:00:00', N'Conveyor reduction gearbox', 1780.00, N'RPM', N'GB-303', N'Gearbox', 3, 0);
+  ('4d000000-0000-4000-8000-000000000001', N'Cooling Fan CF-101', N'Utilities', '53000000-0000-4000-8000-000000000001', 55.00, N'Kw', '2019-06-01 00:00:00', N'Induced draft fan, belt driven', 1485.00, N'CPM', N'CF-101', N'Fan', 2, 0),
+  ('4d000000-0000-4000-8000-000000000002', N'Feed Pump FP-202', N'Utilities', '53000000-0000-4000-8000-000000000001', 30.00, N'Kw', '2020-02-15 00:00:00', N'Boiler feed pump', 2960.00, N'CPM', N'FP-202', N'Pump', 2, 0),
+  ('4d000000-0000-4000-8000-000000000003', N'Gearbox GB-303', N'Utilities', '53000000-0000-4000-8000-000000000001', 75.00, N'HP', '2018-09-20 00:00:00', N'Conveyor reduction gearbox', 1780.00, N'CPM', N'GB-303', N'Gearbox', 3, 0);
 
 -- Courant = tab position of the component (0 = first tab).
 INSERT INTO dbo.ComponentTable ([ComponentID], [ComponentName], [ComponentNbPoints], [MachineName], [MachineID], [Courant], [InstallationDate], [ComponentClass], [ComponentNumber], [VisibleInReport]) VALUES

@@ -67,8 +67,9 @@ namespace BrataVan.Tests
                         continue;
                     string text = (string)form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
                     Texts.Add(text);
-                    form.DialogResult = _answer(text);
-                    form.Close();
+                    DialogResult answer = _answer(text);
+                    var buttons = (Button[])form.GetType().GetField("buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                    buttons.First(b => b != null && b.DialogResult == answer).PerformClick();
                 }
             };
             _timer.Start();
@@ -77,6 +78,50 @@ namespace BrataVan.Tests
         public void Dispose()
         {
             _timer.Dispose();
+        }
+    }
+
+    /// <summary>
+    /// Reaches the private controls and handlers of a form, as the designer wires them.
+    /// </summary>
+    static class Private
+    {
+        const BindingFlags Flags = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+
+        public static T Get<T>(object target, string field)
+        {
+            return (T)target.GetType().GetField(field, Flags).GetValue(target);
+        }
+
+        public static void Set(object target, string field, object value)
+        {
+            target.GetType().GetField(field, Flags).SetValue(target, value);
+        }
+
+        public static object Call(object target, string method, params object[] args)
+        {
+            MethodInfo info = target.GetType().GetMethods(Flags).First(m => m.Name == method && m.GetParameters().Length == args.Length);
+            return info.Invoke(target, args);
+        }
+    }
+
+    /// <summary>
+    /// Opens the main window on the test database as Program.Main does, and lets its Shown
+    /// handler run.
+    /// </summary>
+    static class MainWindow
+    {
+        public static frmMainNewUI Open(bool machineFromDatabaseTxt = true)
+        {
+            TestDb.Use();
+            // Line 7 of database.txt names the machine; without it the first row of the table
+            // opens, whose order is not fixed.
+            if (machineFromDatabaseTxt && GlobalVariables.DatabaseTXTFileContent.Line_6_MACHINE == Guid.Empty)
+                GlobalVariables.DatabaseTXTFileContent.Line_6_MACHINE = TestDb.CoolingFan;
+            var form = new frmMainNewUI();
+            form.Show();
+            Application.DoEvents();
+            return form;
         }
     }
 }

@@ -123,7 +123,7 @@ namespace BrataVan.DataAccess
         /// <summary>
         /// Loads a machine by ID. A Guid is never null, so the "is null" branch never matches and
         /// the lookup is always by ID. On other failures it falls back to the first machine in the
-        /// table. If the table is empty, that fallback throws out of the catch.
+        /// table, or null when the table is empty.
         /// </summary>
         public Machine GetMachine(Guid MachineID)
         {
@@ -158,7 +158,7 @@ namespace BrataVan.DataAccess
             {
                 using (IDbConnection connection = new SqlConnection(DBName.connectionString))
                 {
-                    Machine machine = connection.QueryFirst<Machine>("SELECT TOP 1 * FROM MachineTable");
+                    Machine machine = connection.QueryFirstOrDefault<Machine>("SELECT TOP 1 * FROM MachineTable");
                     return machine;
                 }
             }

@@ -1,0 +1,385 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Microsoft.Win32;
+using Xunit;
+
+namespace BrataVan.Tests
+{
+    /// <summary>
+    /// The main window's jobs, through frmMainNewUI as the program creates it.
+    /// </summary>
+    public class MainWindowTests : IDisposable
+    {
+        private frmMainNewUI form;
+
+        public void Dispose()
+        {
+            form?.Dispose();
+            GlobalVariables.DatabaseTXTFileContent.Line_6_MACHINE = Guid.Empty;
+        }
+
+        private T Get<T>(string field) => Private.Get<T>(form, field);
+        private DataGridView Machines => Get<DataGridView>("dgMachineLists");
+        private DataGridView Reports => Get<DataGridView>("dgReports");
+        private string[] MachineNames => Machines.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["MachineName"].Value.ToString()).ToArray();
+        private Button[] GreaseButtons => Get<FlowLayoutPanel>("flowLayoutPanel_GreasingPoints").Controls.Cast<Button>().ToArray();
+        private Control[] ComponentTabs => Get<FlowLayoutPanel>("flowLayoutPanel_ComponentsButtons").Controls.Cast<Control>().ToArray();
+
+        private void ClickMachine(string name)
+        {
+            int row = Array.IndexOf(MachineNames, name);
+            Private.Call(form, "DgMachineLists_CellClick", form, new DataGridViewCellEventArgs(0, row));
+        }
+
+        [Fact]
+        public void StartShowsTheMachineListWithStatusColoursAndTheFirstMachine()
+        {
+            form = MainWindow.Open();
+            Assert.Equal(new[] { "Cooling Fan CF-101", "Feed Pump FP-202", "Gearbox GB-303" }, MachineNames);
+            Assert.Equal(new[] { BetavibColors.Orange, BetavibColors.Green, BetavibColors.Red },
+                Machines.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["MachineName"].Style.BackColor).ToArray());
+            Assert.Equal("Cooling Fan CF-101", Get<Control>("lblMachine").Text);
+            Assert.Equal(2, Reports.Rows.Count);
+            Assert.Equal(4, GreaseButtons.Length);
+            Assert.Equal(new[] { "Motor", "Fan" }, ComponentTabs.Select(t => t.Controls[1].Text).ToArray());
+            Assert.StartsWith("Reporting v1.0.", form.Text);
+        }
+
+        [Fact]
+        public void StartPrefersTheDatabaseTxtMachineThenTheRegistryValue()
+        {
+            GlobalVariables.DatabaseTXTFileContent.Line_6_MACHINE = TestDb.Gearbox;
+            form = MainWindow.Open();
+            Assert.Equal("Gearbox GB-303", Get<Control>("lblMachine").Text);
+            form.Dispose();
+
+            GlobalVariables.DatabaseTXTFileContent.Line_6_MACHINE = Guid.Empty;
+            Registry.SetValue(@"HKEY_CURRENT_USER\Betavib", "ReportMachineId", TestDb.FeedPump.ToString());
+            try
+            {
+                form = MainWindow.Open(false);
+                Assert.Equal("Feed Pump FP-202", Get<Control>("lblMachine").Text);
+            }
+            finally
+            {
+                Registry.SetValue(@"HKEY_CURRENT_USER\Betavib", "ReportMachineId", "");
+            }
+        }
+
+        [Fact]
+        public void DarkThemeFromTheSettingsColoursTheWindow()
+        {
+            TestDb.Use();
+            GlobalVariables.Theme = "Dark";
+            form = new frmMainNewUI();
+            Assert.Equal(Color.FromArgb(59, 56, 56), form.BackColor);
+            Assert.Equal(Color.FromArgb(208, 206, 206), Get<Control>("lblMachineTitle").ForeColor);
+        }
+
+        [Fact]
+        public void SelectingAMachineLoadsItsDataGreasePointsReportsAndComponents()
+        {
+            form = MainWindow.Open();
+            ClickMachine("Gearbox GB-303");
+            Assert.Equal("GB-303", Get<Control>("txtBoxMacNumber").Text);
+            Assert.Equal(1780m, decimal.Parse(Get<Control>("dInputSpeed").Text));
+            Assert.Equal("HP", Get<ComboBox>("cBoxPowerUnit").Text);
+            Assert.Equal("3", Get<ComboBox>("dInputISO").Text);
+            Assert.Equal("Not defined", Get<Control>("lblFaultFrequencies").Text);
+            Assert.Equal(new[] { "Gearbox input" }, GreaseButtons.Select(b => b.Text).ToArray());
+            Assert.Equal("1", Get<Control>("lblNbPoints").Text);
+            Assert.Equal(1, Reports.Rows.Count);
+            Assert.Equal("Input bearing damaged.", Get<Control>("txtSummary").Text);
+            Assert.Equal(new[] { "Gearbox" }, ComponentTabs.Select(t => t.Controls[1].Text).ToArray());
+        }
+
+        [Fact]
+        public void MachineListSortsByTheMenuAndByHeaderClicks()
+        {
+            form = MainWindow.Open();
+            Private.Call(form, "byMachineStatusToolStripMenuItem_Click", form, EventArgs.Empty);
+            Assert.Equal(new[] { "Feed Pump FP-202", "Cooling Fan CF-101", "Gearbox GB-303" }, MachineNames);
+            Assert.Equal("StatusNumber", GlobalVariables.SortMachineTree);
+            // The next header click goes on to the installation date.
+            Private.Call(form, "dgMachineLists_ColumnHeaderMouseClick", Machines, new DataGridViewCellMouseEventArgs(0, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+            Assert.Equal(new[] { "Gearbox GB-303", "Cooling Fan CF-101", "Feed Pump FP-202" }, MachineNames);
+            Assert.Equal("InstallationDate", GlobalVariables.SortMachineTree);
+        }
+
+        [Fact]
+        public void MachineListIsSearchedByNameAndFilteredBySiteAndRoute()
+        {
+            form = MainWindow.Open();
+            var search = Get<TextBox>("txtSearchMachine");
+            search.Text = "Gear";
+            Assert.Equal(new[] { "Gearbox GB-303" }, MachineNames);
+            search.Text = "";
+            Assert.Equal(3, MachineNames.Length);
+
+            // Ctrl+N hides the filter row, then shows it again.
+            var filterRow = Get<TableLayoutPanel>("tableLayoutPanelLeftPanelGrids").RowStyles[3];
+            Private.Call(form, "FrmMainNewUI_KeyDown", form, new KeyEventArgs(Keys.Control | Keys.N));
+            Assert.Equal(0f, filterRow.Height);
+            Private.Call(form, "FrmMainNewUI_KeyDown", form, new KeyEventArgs(Keys.Control | Keys.N));
+            Assert.NotEqual(0f, filterRow.Height);
+            Private.Call(form, "cboPlants_Click", form, EventArgs.Empty);
+            var departments = Get<ComboBox>("cboDepartments");
+            Assert.Equal("Riverside Mill", Get<ComboBox>("cboSites").Text);
+            Assert.Equal("Utilities", departments.Text);
+            Private.Call(form, "CboDepartments_SelectedIndexChanged", departments, EventArgs.Empty);
+            Assert.Equal(3, MachineNames.Length);
+
+            var routes = Get<ComboBox>("cboByRoute");
+            Private.Call(form, "cboByRoute_Click", routes, EventArgs.Empty);
+            routes.SelectedIndex = 0;
+            Assert.Equal(new[] { "Cooling Fan CF-101", "Feed Pump FP-202" }, MachineNames);
+        }
+
+        [Fact]
+        public void AddToReportTicksOneMachineOrAll()
+        {
+            form = MainWindow.Open();
+            var table = Get<DataTable>("_FullMachineList");
+            Private.Call(form, "DgMachineLists_CellClick", form, new DataGridViewCellEventArgs(1, 1));
+            Assert.Equal(new[] { false, true, false }, table.Rows.Cast<DataRow>().Select(r => Convert.ToBoolean(r["AddToReport"])).ToArray());
+            var header = Get<CheckBox>("headerCheckBox");
+            header.Checked = true;
+            Private.Call(form, "HeaderCheckBox_Clicked", header, EventArgs.Empty);
+            Assert.True(table.Rows.Cast<DataRow>().All(r => Convert.ToBoolean(r["AddToReport"])));
+        }
+
+        [Fact]
+        public void ReportTextsAndMachineDataAreSaved()
+        {
+            form = MainWindow.Open();
+            string number = TestDb.Scalar<string>("SELECT MachineNumber FROM MachineTable WHERE MachineID = @id", new { id = TestDb.CoolingFan });
+            try
+            {
+                Get<Control>("txtDiagnostic").Text = "Unbalance, 1x radial.";
+                Get<Control>("txtBoxMacNumber").Text = "CF-101A";
+                Get<Control>("dInputSpeed").Text = "1490";
+                Private.Call(form, "btnSave_Click", form, EventArgs.Empty);
+                Assert.Equal("Unbalance, 1x radial.", TestDb.Scalar<string>("SELECT Diagnostic FROM Reports WHERE ReportId = @id", new { id = TestDb.FanReportMay }));
+                Assert.Equal("CF-101A", TestDb.Scalar<string>("SELECT MachineNumber FROM MachineTable WHERE MachineID = @id", new { id = TestDb.CoolingFan }));
+                Assert.Equal(1490m, TestDb.Scalar<decimal>("SELECT InputSpeed FROM MachineTable WHERE MachineID = @id", new { id = TestDb.CoolingFan }));
+            }
+            finally
+            {
+                TestDb.Execute("UPDATE Reports SET Diagnostic = @d WHERE ReportId = @id", new { d = "Unbalance.", id = TestDb.FanReportMay });
+                TestDb.Execute("UPDATE MachineTable SET MachineNumber = @n, InputSpeed = @s WHERE MachineID = @id", new { n = number, s = 1485m, id = TestDb.CoolingFan });
+            }
+        }
+
+        [Fact]
+        public void NewReportNeedsSitePlantAndDepartment()
+        {
+            form = MainWindow.Open();
+            Private.Set(form, "selectedReport", null);
+            Get<Control>("txtSummary").Text = "New round.";
+            using (var boxes = new MessageBoxes())
+            {
+                Private.Call(form, "btnSave_Click", form, EventArgs.Empty);
+                Assert.Equal(new[] { "You must select Site, Plant and Department" }, boxes.Texts);
+            }
+            Private.Call(form, "cboPlants_Click", form, EventArgs.Empty);
+            try
+            {
+                Private.Call(form, "btnSave_Click", form, EventArgs.Empty);
+                var stored = TestDb.Scalar<string>("SELECT Site + '/' + Plant + '/' + Department FROM Reports WHERE MachineID = @id AND Abstract = @a", new { id = TestDb.CoolingFan, a = "New round." });
+                Assert.Equal("Riverside Mill/Pulp Plant/Utilities", stored);
+            }
+            finally
+            {
+                TestDb.Execute("DELETE FROM Reports WHERE MachineID = @id AND Abstract = @a", new { id = TestDb.CoolingFan, a = "New round." });
+            }
+        }
+
+        [Fact]
+        public void LeavingAReportWithUnsavedChangesOffersToSaveThem()
+        {
+            form = MainWindow.Open();
+            try
+            {
+                Get<Control>("txtObservation").Text = "Checked again.";
+                using (var boxes = new MessageBoxes(text => DialogResult.Yes))
+                {
+                    ClickMachine("Feed Pump FP-202");
+                    Assert.Contains("There are changes that have not being saved, do you want to save them?", boxes.Texts);
+                }
+                Assert.Equal("Checked again.", TestDb.Scalar<string>("SELECT Observation FROM Reports WHERE ReportId = @id", new { id = TestDb.FanReportMay }));
+            }
+            finally
+            {
+                TestDb.Execute("UPDATE Reports SET Observation = @o WHERE ReportId = @id", new { o = "Fan DE 5.2 mm/s, 1x.", id = TestDb.FanReportMay });
+            }
+        }
+
+        [Fact]
+        public void UnitsConvertAndSpeedAndIsoInputsKeepTheirRules()
+        {
+            form = MainWindow.Open();
+            var speed = Get<TextBox>("dInputSpeed");
+            Get<ComboBox>("cBoxSpeedUnit").SelectedItem = "Hz";
+            Assert.Equal(24.75m, decimal.Parse(speed.Text));
+            Get<ComboBox>("cBoxSpeedUnit").SelectedItem = "CPM";
+            Assert.Equal(1485m, decimal.Parse(speed.Text));
+            Get<ComboBox>("cBoxPowerUnit").SelectedItem = "HP";
+            Assert.Equal(73.76m, decimal.Parse(Get<Control>("dInputPower").Text));
+
+            var letter = new KeyPressEventArgs('a');
+            Private.Call(form, "dInputISO_KeyPress", form, letter);
+            Assert.True(letter.Handled);
+            var digit = new KeyPressEventArgs('3');
+            Private.Call(form, "dInputISO_KeyPress", form, digit);
+            Assert.False(digit.Handled);
+
+            speed.Text = "100000";
+            using (var boxes = new MessageBoxes())
+            {
+                Private.Call(form, "dInputSpeed_Leave", speed, EventArgs.Empty);
+                Assert.Equal(new[] { "You must enter a limit value 6 numbers or less than 99999" }, boxes.Texts);
+            }
+        }
+
+        [Fact]
+        public void GreasePointsToggleAndResetAreStored()
+        {
+            form = MainWindow.Open();
+            Button motorNde = GreaseButtons.Single(b => b.Text == "Motor NDE");
+            Private.Call(form, "B_Click", motorNde, EventArgs.Empty);
+            Assert.Equal(Color.FromArgb(236, 100, 75), motorNde.BackColor);
+            Assert.Equal(1, TestDb.Scalar<int>("SELECT Grease FROM PointTable WHERE PointID = @id", new { id = new Guid(motorNde.Tag.ToString()) }));
+
+            Private.Call(form, "btnResetPointToGrease_Click", form, EventArgs.Empty);
+            Assert.Equal(0, TestDb.Scalar<int>("SELECT COUNT(*) FROM PointTable WHERE MachineID = @id AND Grease <> 0", new { id = TestDb.CoolingFan }));
+            TestDb.Execute("UPDATE PointTable SET Grease = 1 WHERE PointID = @id", new { id = new Guid("a0000000-0000-4000-8000-000000000102") });
+        }
+
+        [Fact]
+        public void ReportsGridLoadsAReportAndItsRatingCellCyclesAndSaves()
+        {
+            form = MainWindow.Open();
+            Private.Call(form, "dgReports_CellClick", Reports, new DataGridViewCellEventArgs(1, 1));
+            Assert.Equal("Fan vibration rising.", Get<Control>("txtSummary").Text);
+
+            try
+            {
+                Reports.CurrentCell = Reports.Rows[0].Cells[3];
+                Private.Call(form, "dgReports_CellClick", Reports, new DataGridViewCellEventArgs(3, 0));
+                Assert.Equal("Red", TestDb.Scalar<string>("SELECT Rating FROM Reports WHERE ReportId = @id", new { id = TestDb.FanReportMay }));
+                Assert.Equal(BetavibColors.Red, Reports.Rows[0].Cells[3].Style.BackColor);
+            }
+            finally
+            {
+                TestDb.Execute("UPDATE Reports SET Rating = 'Orange' WHERE ReportId = @id", new { id = TestDb.FanReportMay });
+            }
+        }
+
+        [Fact]
+        public void ComponentTabsSelectHideAndSwapPositions()
+        {
+            form = MainWindow.Open();
+            var panels = Get<FlowLayoutPanel>("flowLayoutPanelComp").Controls.Cast<Control>().ToArray();
+            Private.Call(form, "ComponentButton_Click", ComponentTabs[1].Controls[1], EventArgs.Empty);
+            Assert.Equal(new[] { false, true }, panels.Select(p => p.Visible).ToArray());
+
+            var eye = (PictureBox)ComponentTabs[1].Controls[0];
+            try
+            {
+                Private.Call(form, "ComponentVisibility_Click", eye, EventArgs.Empty);
+                Assert.False(TestDb.Scalar<bool>("SELECT VisibleInReport FROM ComponentTable WHERE ComponentID = @id", new { id = TestDb.FanComponent }));
+
+                var strip = Get<FlowLayoutPanel>("flowLayoutPanel_ComponentsButtons");
+                Control motor = ComponentTabs[0], fan = ComponentTabs[1];
+                Point drop = strip.PointToScreen(new Point(motor.Left + 5, motor.Top + 5));
+                using (var boxes = new MessageBoxes())
+                {
+                    Private.Call(form, "flowLayoutPanel_ComponentsButtons_DragDrop", strip, new DragEventArgs(new DataObject(fan), 0, drop.X, drop.Y, DragDropEffects.All, DragDropEffects.Move));
+                    Assert.Equal(new[] { "Changes have been saved." }, boxes.Texts);
+                }
+                Assert.Equal(new[] { "Fan", "Motor" }, ComponentTabs.Select(t => t.Controls[1].Text).ToArray());
+                Assert.Equal(0, TestDb.Scalar<int>("SELECT Courant FROM ComponentTable WHERE ComponentID = @id", new { id = TestDb.FanComponent }));
+            }
+            finally
+            {
+                TestDb.Execute("UPDATE ComponentTable SET VisibleInReport = 1, Courant = CASE ComponentID WHEN @fan THEN 1 ELSE 0 END WHERE MachineID = @id",
+                    new { fan = TestDb.FanComponent, id = TestDb.CoolingFan });
+            }
+        }
+
+        [Fact]
+        public void GenerateReportHandsTheTickedMachinesToTheGeneratorAndTakesItsThemeBack()
+        {
+            form = MainWindow.Open();
+            Private.Call(form, "DgMachineLists_CellClick", form, new DataGridViewCellEventArgs(1, 2));
+            string[] listed = null;
+            var timer = new Timer() { Interval = 100 };
+            timer.Tick += (sender, e) =>
+            {
+                var generator = GlobalVariables.InstanceOfReportingV2;
+                if (generator == null || !generator.Visible)
+                    return;
+                timer.Stop();
+                listed = Private.Get<ListBox>(generator, "lstMachines").Items.Cast<string>().ToArray();
+                Private.Get<ComboBox>(generator, "cboTheme").SelectedItem = "Dark";
+                generator.Close();
+            };
+            timer.Start();
+            try
+            {
+                Private.Call(form, "btnGenerateReport_Click", form, EventArgs.Empty);
+                Assert.Equal(new[] { "Gearbox GB-303" }, listed);
+                Assert.Equal("Dark", GlobalVariables.Theme);
+                Assert.Equal(Color.FromArgb(59, 56, 56), form.BackColor);
+            }
+            finally
+            {
+                timer.Dispose();
+                GlobalVariables.InstanceOfReportingV2.Dispose();
+                GlobalVariables.InstanceOfReportingV2 = null;
+            }
+        }
+
+        [Fact]
+        public void QuitOnlyHidesTheWindowWhileTheGeneratorIsOpen()
+        {
+            form = MainWindow.Open();
+            GlobalVariables.InstanceOfReportingV2 = new Reporting.ReportingV2(GlobalVariables.DatabaseTXTFileContent, TestDb.ConnectionString, form, false, "");
+            try
+            {
+                GlobalVariables.InstanceOfReportingV2.Show();
+                var closing = new FormClosingEventArgs(CloseReason.UserClosing, false);
+                Private.Call(form, "FrmMainNewUI_FormClosing", form, closing);
+                Assert.True(closing.Cancel);
+                Assert.False(form.Visible);
+            }
+            finally
+            {
+                GlobalVariables.InstanceOfReportingV2.Dispose();
+                GlobalVariables.InstanceOfReportingV2 = null;
+            }
+        }
+
+        [Fact]
+        public void TestButtonInsertsAndDeletesARowOfTypeBrisTable()
+        {
+            form = MainWindow.Open();
+            int rowsWhileShown = -1;
+            using (var boxes = new MessageBoxes(text =>
+            {
+                rowsWhileShown = TestDb.Scalar<int>("SELECT COUNT(*) FROM TypeBrisTable");
+                return DialogResult.OK;
+            }))
+            {
+                Private.Call(form, "btnTest_Click", form, EventArgs.Empty);
+                Assert.Equal(new[] { "Success, line is delete in table TypeBrisTable after press button OK " }, boxes.Texts);
+            }
+            Assert.Equal(1, rowsWhileShown);
+            Assert.Equal(0, TestDb.Scalar<int>("SELECT COUNT(*) FROM TypeBrisTable"));
+        }
+    }
+}
