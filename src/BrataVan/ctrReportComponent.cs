@@ -956,16 +956,8 @@ namespace BrataVan
                     picNextImage.Visible = false;
                 }
                 btnDeleteAttachedPicture.Visible = true;
-                // An index above 0 becomes Count, one past the last item; otherwise it becomes 0.
-                // The shown picture is the new last item in either case.
-                if (attachementIndex > 0)
-                {
-                    attachementIndex = Attachments.Count;
-                }
-                else
-                {
-                    attachementIndex = 0;
-                }
+                // The shown picture is the new last item, so the index points at it.
+                attachementIndex = Attachments.Count - 1;
 
             }
             catch (Exception e)
