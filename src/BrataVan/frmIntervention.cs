@@ -46,7 +46,9 @@ namespace BrataVan
         {
             _intervention = da.getIntervention(id);
             dtpDateOpened.Value = _intervention.DateOpened;
-            dtpDateClosed.Value = _intervention.DateClosed;
+            // A NULL DateClosed (still open) reads as DateTime.MinValue, below the picker's MinDate.
+            if (_intervention.DateClosed != DateTime.MinValue)
+                dtpDateClosed.Value = _intervention.DateClosed;
             txtResponsible.Text = _intervention.Responsible;
             txtSummary.Text = _intervention.Summary;
             txtDetails.Text = _intervention.Details;
