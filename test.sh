@@ -17,7 +17,7 @@ start_standin
 RUNNER=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 cd "$TESTOUT"
 set +e
-xvfb-run -a -s "-screen 0 1600x1000x24" mono "$RUNNER" BrataVan.Tests.dll -parallel none -xml results.xml
+xvfb-run -a -s "-screen 0 3200x1600x24" mono "$RUNNER" BrataVan.Tests.dll -parallel none -noshadow -xml results.xml
 rc=$?
 set -e
 total=$(grep -oE 'total="[0-9]+"' results.xml | head -1 | grep -oE '[0-9]+')

@@ -18,7 +18,6 @@ namespace BrataVan.Tests
     /// </summary>
     public class ComponentPanelTests : IDisposable
     {
-        const BindingFlags Flags = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
         static readonly Guid FanAttachment = new Guid("3a000000-0000-4000-8000-000000000001");
         static readonly Guid FanEntryMarch = new Guid("3c000000-0000-4000-8000-000000001112");
         private frmMainNewUI form;
@@ -30,59 +29,20 @@ namespace BrataVan.Tests
             GlobalVariables.DatabaseTXTFileContent.Line_6_MACHINE = Guid.Empty;
         }
 
-        static T Get<T>(object target, string field) => (T)target.GetType().GetField(field, Flags).GetValue(target);
-
-        static void Call(object target, string method, params object[] args)
-        {
-            try { target.GetType().GetMethod(method, Flags).Invoke(target, args); }
-            catch (TargetInvocationException e) { ExceptionDispatchInfo.Capture(e.InnerException).Throw(); }
-        }
-
-        /// <summary>Drives the first visible form of type T (a dialog shown by a handler) once it opens.</summary>
-        static Timer Drive<T>(Action<T> drive, Func<T, bool> match = null) where T : Form
-        {
-            var timer = new Timer() { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && (match == null || match(f)));
-                if (dialog == null) return;
-                timer.Stop();
-                drive(dialog);
-            };
-            timer.Start();
-            return timer;
-        }
-
-        /// <summary>
-        /// test.sh puts the user32 stand-in beside the program; xunit's shadow copy loads the program
-        /// from elsewhere, where Mono then looks for it.
-        /// </summary>
-        static void User32BesideProgram()
-        {
-            string target = Path.Combine(Path.GetDirectoryName(typeof(ModalDataAttachment).Assembly.Location), "libuser32.so");
-            if (!File.Exists(target))
-                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "libuser32.so"), target);
-        }
-
         /// <summary>Opens the main window on the Cooling Fan and shows the named component's panel by its tab.</summary>
         private ctrReportComponent OpenPanel(string component, bool byTab = true)
         {
-            User32BesideProgram();
-            TestDb.Use();
-            GlobalVariables.DatabaseTXTFileContent.Line_6_MACHINE = TestDb.CoolingFan;
-            form = new frmMainNewUI();
-            form.Show();
-            Application.DoEvents();
+            form = MainWindow.Open();
             if (!byTab)
-                return Get<FlowLayoutPanel>(form, "flowLayoutPanelComp").Controls.Cast<ctrReportComponent>().Single(c => c.selectedComp.ComponentName == component);
-            Control tab = Get<FlowLayoutPanel>(form, "flowLayoutPanel_ComponentsButtons").Controls.Cast<Control>()
+                return Private.Get<FlowLayoutPanel>(form, "flowLayoutPanelComp").Controls.Cast<ctrReportComponent>().Single(c => c.selectedComp.ComponentName == component);
+            Control tab = Private.Get<FlowLayoutPanel>(form, "flowLayoutPanel_ComponentsButtons").Controls.Cast<Control>()
                 .Select(t => t.Controls[1]).Single(b => b.Text == component);
-            Call(form, "ComponentButton_Click", tab, EventArgs.Empty);
+            Private.Call(form, "ComponentButton_Click", tab, EventArgs.Empty);
             Application.DoEvents();
-            return Get<FlowLayoutPanel>(form, "flowLayoutPanelComp").Controls.Cast<ctrReportComponent>().Single(c => c.Visible);
+            return Private.Get<FlowLayoutPanel>(form, "flowLayoutPanelComp").Controls.Cast<ctrReportComponent>().Single(c => c.Visible);
         }
 
-        private static ctrAlarm[] Tiles(ctrReportComponent panel) => Get<FlowLayoutPanel>(panel, "flowLayoutStatusAndRating").Controls.Cast<ctrAlarm>().ToArray();
+        private static ctrAlarm[] Tiles(ctrReportComponent panel) => Private.Get<FlowLayoutPanel>(panel, "flowLayoutStatusAndRating").Controls.Cast<ctrAlarm>().ToArray();
 
         [Fact]
         public void TextsAreSavedAndAComponentWithNoEntryGetsOneWithItsComputedStatus()
@@ -94,13 +54,13 @@ namespace BrataVan.Tests
             try
             {
                 ctrReportComponent fan = OpenPanel("Fan", byTab: false);   // as loaded for the newest report
-                Get<TextBoxX>(fan, "txtBoxAnalysis").Text = "Fan DE 5.0 mm/s.";
+                Private.Get<TextBoxX>(fan, "txtBoxAnalysis").Text = "Fan DE 5.0 mm/s.";
                 fan.Save();
                 // Fan DE grades 3 and Fan NDE 2 that day: the worst, Orange, is the new entry's status.
                 Assert.Equal("Orange|Gray|Fan DE 5.0 mm/s.", TestDb.Scalar<string>("SELECT Status + '|' + Rating + '|' + Observation FROM ReportComponents WHERE ReportID = @report AND CompID = @comp", new { report, comp = TestDb.FanComponent }));
 
-                Get<TextBoxX>(fan, "txtBoxNotes").Text = "Unbalance.";
-                Get<TextBoxX>(fan, "txtBoxClient").Text = "Balance it.";
+                Private.Get<TextBoxX>(fan, "txtBoxNotes").Text = "Unbalance.";
+                Private.Get<TextBoxX>(fan, "txtBoxClient").Text = "Balance it.";
                 fan.Save();
                 Assert.Equal(1, TestDb.Scalar<int>("SELECT COUNT(*) FROM ReportComponents WHERE ReportID = @report", new { report }));
                 Assert.Equal("Unbalance.|Balance it.", TestDb.Scalar<string>("SELECT Diagnostic + '|' + Recommendation FROM ReportComponents WHERE ReportID = @report", new { report }));
@@ -119,24 +79,24 @@ namespace BrataVan.Tests
             {
                 ctrReportComponent fan = OpenPanel("Fan");
                 ctrAlarm may = Tiles(fan)[0], march = Tiles(fan)[1];
-                Call(march, "lblStatus_Click", march, EventArgs.Empty);
-                Assert.Equal("Fan DE velocity above pre-alarm.", Get<TextBoxX>(fan, "txtBoxAnalysis").Text);
+                Private.Call(march, "lblStatus_Click", march, EventArgs.Empty);
+                Assert.Equal("Fan DE velocity above pre-alarm.", Private.Get<TextBoxX>(fan, "txtBoxAnalysis").Text);
 
                 // First click on the May strip gives Green; the May report's rating follows (Motor and Fan Green).
-                Panel rating = Get<Panel>(may, "pRating");
-                Call(may, "pRating_Click", rating, EventArgs.Empty);
+                Panel rating = Private.Get<Panel>(may, "pRating");
+                Private.Call(may, "pRating_Click", rating, EventArgs.Empty);
                 Assert.Equal(BetavibColors.Green, rating.BackColor);
                 Assert.Equal("Green", TestDb.Scalar<string>("SELECT Rating FROM ReportComponents WHERE ReportComponentId = @id", new { id = TestDb.FanEntryMay }));
                 Assert.Equal("Green", TestDb.Scalar<string>("SELECT Rating FROM Reports WHERE ReportId = @id", new { id = TestDb.FanReportMay }));
 
-                CheckBoxX selectAll = Get<CheckBoxX>(fan, "chkSelectAllDates");
+                CheckBoxX selectAll = Private.Get<CheckBoxX>(fan, "chkSelectAllDates");
                 Assert.True(selectAll.Checked);
-                Get<CheckBoxX>(march, "chkShowDateReport").Checked = false;
+                Private.Get<CheckBoxX>(march, "chkShowDateReport").Checked = false;
                 Assert.False(TestDb.Scalar<bool>("SELECT ShowDate FROM ReportComponents WHERE ReportComponentId = @id", new { id = FanEntryMarch }));
                 Assert.False(selectAll.Checked);
 
                 selectAll.Checked = true;
-                Assert.True(Get<CheckBoxX>(march, "chkShowDateReport").Checked);
+                Assert.True(Private.Get<CheckBoxX>(march, "chkShowDateReport").Checked);
                 Assert.Equal(2, TestDb.Scalar<int>("SELECT COUNT(*) FROM ReportComponents WHERE CompID = @comp AND ShowDate = 1", new { comp = TestDb.FanComponent }));
             }
             finally
@@ -159,21 +119,21 @@ namespace BrataVan.Tests
             try
             {
                 ctrReportComponent fan = OpenPanel("Fan");
-                Control counter = Get<Control>(fan, "lblPicturesIndexAndCounter");
-                TextBoxX annotation = Get<TextBoxX>(fan, "txtBoxAnnotation");
+                Control counter = Private.Get<Control>(fan, "lblPicturesIndexAndCounter");
+                TextBoxX annotation = Private.Get<TextBoxX>(fan, "txtBoxAnnotation");
                 Assert.Equal("1 / 1", counter.Text);
 
-                using (Drive<Form>(f => { f.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = picture; f.Controls.OfType<Button>().Single(b => b.Text == "Open").PerformClick(); }, f => f.GetType().Name == "DialogForm"))
-                using (Drive<ModalDataAttachment>(d =>
+                using (Dialogs.Drive<Form>(f => { f.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = picture; f.Controls.OfType<Button>().Single(b => b.Text == "Open").PerformClick(); }, f => f.GetType().Name == "DialogForm"))
+                using (Dialogs.Drive<ModalDataAttachment>(d =>
                 {
-                    Call(d, "pnxHead_MouseMove", d, new MouseEventArgs(MouseButtons.Left, 0, 5, 5, 0));   // user32 stand-in
+                    Private.Call(d, "pnxHead_MouseMove", d, new MouseEventArgs(MouseButtons.Left, 0, 5, 5, 0));   // user32 stand-in
                     d.cbxName.Text = "Fan NDE after";
                     d.cbxPointsMachine.SelectedItem = "Fan NDE";
                     d.cbxDirection.Text = "RV";
                     d.txtAnnotation.Text = "After balancing";
-                    Call(d, "btnSave_Click", d, EventArgs.Empty);
+                    Private.Call(d, "btnSave_Click", d, EventArgs.Empty);
                 }))
-                    Call(fan, "AddPictureMenuItem_Click", Get<ToolStripMenuItem>(fan, "AddPictureMenuItem"), EventArgs.Empty);
+                    Private.Call(fan, "AddPictureMenuItem_Click", Private.Get<ToolStripMenuItem>(fan, "AddPictureMenuItem"), EventArgs.Empty);
                 Assert.Equal("2 / 2", counter.Text);
 
                 // The annotation box edits the picture shown, the new one.
@@ -183,15 +143,15 @@ namespace BrataVan.Tests
                 Assert.Equal(new[] { "1x peak at fan speed", "After balancing, 1.1 mm/s" }, stored.Select(a => a.Annotation).ToArray());
                 Assert.Equal("Fan NDE after|Fan NDE|1|Spectrum|Velocity", string.Join("|", stored[1].Name, stored[1].Point, stored[1].Dir, stored[1].Type, stored[1].TypeDetails));
 
-                Call(fan, "picPreviousImage_Click", null, EventArgs.Empty);
+                Private.Call(fan, "picPreviousImage_Click", null, EventArgs.Empty);
                 Assert.Equal("1 / 2", counter.Text);
                 Assert.Equal("1x peak at fan speed", annotation.Text);
-                Get<SwitchButton>(fan, "sbShowImage").Value = false;
+                Private.Get<SwitchButton>(fan, "sbShowImage").Value = false;
                 Assert.False(TestDb.Scalar<bool>("SELECT ShowImageReport FROM ReportComponentAttachments WHERE ReportComponentAttachmentId = @id", new { id = FanAttachment }));
 
-                Call(fan, "picNextImage_Click", null, EventArgs.Empty);
+                Private.Call(fan, "picNextImage_Click", null, EventArgs.Empty);
                 using (var boxes = new MessageBoxes(text => DialogResult.Yes))
-                    Call(fan, "btnDeleteAttachedPicture_Click", null, EventArgs.Empty);
+                    Private.Call(fan, "btnDeleteAttachedPicture_Click", null, EventArgs.Empty);
                 Assert.Equal(FanAttachment, TestDb.Scalar<Guid>("SELECT ReportComponentAttachmentId FROM ReportComponentAttachments WHERE ReportComponentId = @id", new { id = TestDb.FanEntryMay }));
                 Assert.Equal("1 / 1", counter.Text);
             }
@@ -221,23 +181,23 @@ namespace BrataVan.Tests
                 ctrReportComponent fan = OpenPanel("Fan");
                 Control dropped = null;
                 using (var boxes = new MessageBoxes())
-                using (Drive<frmReOrderImages>(d =>
+                using (Dialogs.Drive<frmReOrderImages>(d =>
                 {
-                    Call(d, "pnxHead_MouseMove", d, new MouseEventArgs(MouseButtons.Left, 0, 5, 5, 0));   // user32 stand-in
-                    FlowLayoutPanel thumbnails = Get<FlowLayoutPanel>(d, "flpShowImages");
+                    Private.Call(d, "pnxHead_MouseMove", d, new MouseEventArgs(MouseButtons.Left, 0, 5, 5, 0));   // user32 stand-in
+                    FlowLayoutPanel thumbnails = Private.Get<FlowLayoutPanel>(d, "flpShowImages");
                     OrderPicture first = (OrderPicture)thumbnails.Controls[0], last = (OrderPicture)thumbnails.Controls[1];
                     // Drag the second thumbnail's layout onto the first, as pbAttach's mouse move starts it.
                     Point drop = thumbnails.PointToScreen(new Point(first.Left + 5, first.Top + 5));
-                    Call(d, "flpShowImages_DragDrop", thumbnails, new DragEventArgs(new DataObject(last.Controls[0]), 0, drop.X, drop.Y, DragDropEffects.All, DragDropEffects.Move));
+                    Private.Call(d, "flpShowImages_DragDrop", thumbnails, new DragEventArgs(new DataObject(last.Controls[0]), 0, drop.X, drop.Y, DragDropEffects.All, DragDropEffects.Move));
                     dropped = thumbnails.Controls[0];
-                    Call(d, "btnSave_Click", d, EventArgs.Empty);
+                    Private.Call(d, "btnSave_Click", d, EventArgs.Empty);
                 }))
-                    Call(fan, "ReOrderImagesMenuItem_Click", null, EventArgs.Empty);
+                    Private.Call(fan, "ReOrderImagesMenuItem_Click", null, EventArgs.Empty);
                 Assert.Equal(second, ((OrderPicture)dropped).ReportComponentAttachements.ReportComponentAttachmentId);
 
                 Assert.Equal(0, TestDb.Scalar<int>("SELECT OrderImage FROM ReportComponentAttachments WHERE ReportComponentAttachmentId = @id", new { id = second }));
                 Assert.Equal(1, TestDb.Scalar<int>("SELECT OrderImage FROM ReportComponentAttachments WHERE ReportComponentAttachmentId = @id", new { id = FanAttachment }));
-                Assert.Equal("second", Get<TextBoxX>(fan, "txtBoxAnnotation").Text);   // reloaded in the new order
+                Assert.Equal("second", Private.Get<TextBoxX>(fan, "txtBoxAnnotation").Text);   // reloaded in the new order
             }
             finally
             {
@@ -253,25 +213,25 @@ namespace BrataVan.Tests
             try
             {
                 ctrReportComponent fan = OpenPanel("Fan");
-                DataGridView workHistory = Get<DataGridView>(fan, "dgWorkHistory"), actions = Get<DataGridView>(fan, "dgCorrectiveActions");
-                Get<SwitchButton>(fan, "switchPictureWorkHistory").Value = true;
+                DataGridView workHistory = Private.Get<DataGridView>(fan, "dgWorkHistory"), actions = Private.Get<DataGridView>(fan, "dgCorrectiveActions");
+                Private.Get<SwitchButton>(fan, "switchPictureWorkHistory").Value = true;
                 Assert.True(workHistory.Visible);
-                Assert.False(Get<PictureBox>(fan, "pBox").Visible);
+                Assert.False(Private.Get<PictureBox>(fan, "pBox").Visible);
 
-                Call(fan, "btnAddWO_Click", null, EventArgs.Empty);
+                Private.Call(fan, "btnAddWO_Click", null, EventArgs.Empty);
                 frmIntervention add = Application.OpenForms.OfType<frmIntervention>().Single();
-                Get<TextBox>(add, "txtSummary").Text = "WO-4800 balance fan";
-                Call(add, "btnSave_Click", null, EventArgs.Empty);
+                Private.Get<TextBox>(add, "txtSummary").Text = "WO-4800 balance fan";
+                Private.Call(add, "btnSave_Click", null, EventArgs.Empty);
                 Assert.Equal(new[] { "WO-4711 clean fan wheel", "WO-4800 balance fan" }, workHistory.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[2].Value.ToString()).OrderBy(s => s).ToArray());
                 Assert.Equal(1, TestDb.Scalar<int>("SELECT COUNT(*) FROM InterventionTable WHERE Summary = 'WO-4800 balance fan' AND InterventionType = 'wo'"));
 
                 // The open corrective action (no closing date) opens for editing.
                 actions.Rows[0].Selected = true;
-                Call(fan, "btnEditRef_Click", null, EventArgs.Empty);
+                Private.Call(fan, "btnEditRef_Click", null, EventArgs.Empty);
                 frmIntervention edit = Application.OpenForms.OfType<frmIntervention>().Single(f => f.Visible);
-                Assert.Equal("J. Martin", Get<TextBox>(edit, "txtResponsible").Text);
-                Get<TextBox>(edit, "txtSummary").Text = "Balance fan wheel, two planes";
-                Call(edit, "btnSave_Click", null, EventArgs.Empty);
+                Assert.Equal("J. Martin", Private.Get<TextBox>(edit, "txtResponsible").Text);
+                Private.Get<TextBox>(edit, "txtSummary").Text = "Balance fan wheel, two planes";
+                Private.Call(edit, "btnSave_Click", null, EventArgs.Empty);
                 Assert.Equal("Balance fan wheel, two planes", actions.Rows[0].Cells[2].Value);
                 Assert.Equal("Balance fan wheel, two planes", TestDb.Scalar<string>("SELECT Summary FROM InterventionTable WHERE ID = @action", new { action }));
             }

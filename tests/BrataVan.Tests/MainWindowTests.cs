@@ -29,6 +29,13 @@ namespace BrataVan.Tests
         private Button[] GreaseButtons => Get<FlowLayoutPanel>("flowLayoutPanel_GreasingPoints").Controls.Cast<Button>().ToArray();
         private Control[] ComponentTabs => Get<FlowLayoutPanel>("flowLayoutPanel_ComponentsButtons").Controls.Cast<Control>().ToArray();
 
+        /// <summary>Saving writes the shown texts, Action into Recommendation too: put the sample back.</summary>
+        private static void RestoreFanReportMay()
+        {
+            TestDb.Execute("UPDATE Reports SET Observation = @o, Diagnostic = @d, Recommendation = @r, Action = '' WHERE ReportId = @id",
+                new { o = "Fan DE 5.2 mm/s, 1x.", d = "Unbalance.", r = "Balance within 2 weeks.", id = TestDb.FanReportMay });
+        }
+
         private void ClickMachine(string name)
         {
             int row = Array.IndexOf(MachineNames, name);
@@ -169,7 +176,7 @@ namespace BrataVan.Tests
             }
             finally
             {
-                TestDb.Execute("UPDATE Reports SET Diagnostic = @d WHERE ReportId = @id", new { d = "Unbalance.", id = TestDb.FanReportMay });
+                RestoreFanReportMay();
                 TestDb.Execute("UPDATE MachineTable SET MachineNumber = @n, InputSpeed = @s WHERE MachineID = @id", new { n = number, s = 1485m, id = TestDb.CoolingFan });
             }
         }
@@ -185,7 +192,10 @@ namespace BrataVan.Tests
                 Private.Call(form, "btnSave_Click", form, EventArgs.Empty);
                 Assert.Equal(new[] { "You must select Site, Plant and Department" }, boxes.Texts);
             }
+            // Choosing the plant fills the departments, which reloads the first machine.
             Private.Call(form, "cboPlants_Click", form, EventArgs.Empty);
+            Private.Set(form, "selectedReport", null);
+            Get<Control>("txtSummary").Text = "New round.";
             try
             {
                 Private.Call(form, "btnSave_Click", form, EventArgs.Empty);
@@ -214,7 +224,7 @@ namespace BrataVan.Tests
             }
             finally
             {
-                TestDb.Execute("UPDATE Reports SET Observation = @o WHERE ReportId = @id", new { o = "Fan DE 5.2 mm/s, 1x.", id = TestDb.FanReportMay });
+                RestoreFanReportMay();
             }
         }
 

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 using BrataVan;
 using Dapper;
@@ -69,7 +70,7 @@ namespace BrataVan.Tests
                     Texts.Add(text);
                     DialogResult answer = _answer(text);
                     var buttons = (Button[])form.GetType().GetField("buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-                    buttons.First(b => b != null && b.DialogResult == answer).PerformClick();
+                    buttons.First(b => b != null && b.Text.Replace("&", "") == answer.ToString()).PerformClick();
                 }
             };
             _timer.Start();
@@ -101,7 +102,33 @@ namespace BrataVan.Tests
         public static object Call(object target, string method, params object[] args)
         {
             MethodInfo info = target.GetType().GetMethods(Flags).First(m => m.Name == method && m.GetParameters().Length == args.Length);
-            return info.Invoke(target, args);
+            try
+            {
+                return info.Invoke(target, args);
+            }
+            catch (TargetInvocationException e)
+            {
+                ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+                throw;
+            }
+        }
+    }
+
+    static class Dialogs
+    {
+        /// <summary>Drives the first visible form of type T (a dialog shown by a handler) once it opens.</summary>
+        public static Timer Drive<T>(Action<T> drive, Func<T, bool> match = null) where T : Form
+        {
+            var timer = new Timer() { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && (match == null || match(f)));
+                if (dialog == null) return;
+                timer.Stop();
+                drive(dialog);
+            };
+            timer.Start();
+            return timer;
         }
     }
 
