@@ -123,7 +123,7 @@ namespace BrataVan.Tests
                 TextBoxX annotation = Private.Get<TextBoxX>(fan, "txtBoxAnnotation");
                 Assert.Equal("1 / 1", counter.Text);
 
-                using (Dialogs.Drive<Form>(f => { f.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = picture; f.Controls.OfType<Button>().Single(b => b.Text == "Open").PerformClick(); }, f => f.GetType().Name == "DialogForm"))
+                using (Dialogs.ChooseFile(picture))
                 using (Dialogs.Drive<ModalDataAttachment>(d =>
                 {
                     Private.Call(d, "pnxHead_MouseMove", d, new MouseEventArgs(MouseButtons.Left, 0, 5, 5, 0));   // user32 stand-in

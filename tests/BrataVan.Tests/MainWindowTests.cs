@@ -256,6 +256,45 @@ namespace BrataVan.Tests
         }
 
         [Fact]
+        public void MachinePictureIsAddedFromAFileRotatedEnlargedAndDeleted()
+        {
+            string source = Path.Combine(Path.GetTempPath(), "machine-test.png");
+            using (var bitmap = new Bitmap(16, 12))
+                bitmap.Save(source);
+            string pictures = Path.Combine(Application.StartupPath, "Pictures");
+            bool hadPictures = Directory.Exists(pictures);
+            form = MainWindow.Open();
+            try
+            {
+                using (Dialogs.ChooseFile(source))
+                    Private.Call(form, "selectAnotherPictureToolStripMenuItem_Click", form, EventArgs.Empty);
+                string stored = Path.Combine(pictures, TestDb.CoolingFan + ".png");
+                Assert.Equal(stored, TestDb.Scalar<string>("SELECT Picture FROM MachineTable WHERE MachineID = @id", new { id = TestDb.CoolingFan }));
+                Assert.True(File.Exists(stored));
+
+                Private.Call(form, "RotateImageToolStripMenuItem_Click", form, EventArgs.Empty);
+                using (var rotated = Image.FromFile(stored))
+                    Assert.Equal(new Size(12, 16), rotated.Size);
+
+                Private.Call(form, "enlargePictureToolStripMenuItem_Click", form, EventArgs.Empty);
+                Assert.Single(Application.OpenForms.OfType<frmPicture>());
+
+                using (var boxes = new MessageBoxes(text => DialogResult.Yes))
+                    Private.Call(form, "btnDeletePicture_Click", form, EventArgs.Empty);
+                Assert.False(File.Exists(stored));
+                Assert.Equal("", TestDb.Scalar<string>("SELECT Picture FROM MachineTable WHERE MachineID = @id", new { id = TestDb.CoolingFan }));
+            }
+            finally
+            {
+                foreach (var enlarged in Application.OpenForms.OfType<frmPicture>().ToList())
+                    enlarged.Dispose();
+                TestDb.Execute("UPDATE MachineTable SET Picture = NULL WHERE MachineID = @id", new { id = TestDb.CoolingFan });
+                if (!hadPictures && Directory.Exists(pictures))
+                    Directory.Delete(pictures, true);
+            }
+        }
+
+        [Fact]
         public void GreasePointsToggleAndResetAreStored()
         {
             form = MainWindow.Open();
@@ -287,6 +326,19 @@ namespace BrataVan.Tests
             {
                 TestDb.Execute("UPDATE Reports SET Rating = 'Orange' WHERE ReportId = @id", new { id = TestDb.FanReportMay });
             }
+        }
+
+        [Fact]
+        public void PreviousReportsAnalysisIsCopiedIntoTheComponentsAndCleared()
+        {
+            form = MainWindow.Open();
+            var fan = Get<FlowLayoutPanel>("flowLayoutPanelComp").Controls.Cast<ctrReportComponent>().Single(c => c.selectedComp.ComponentName == "Fan");
+            var analysis = Private.Get<Control>(fan, "txtBoxAnalysis");
+            Assert.Equal("1x at fan speed, 5.2 mm/s RH.", analysis.Text);
+            Private.Call(form, "button2_Click", form, EventArgs.Empty);
+            Assert.Equal("Fan DE velocity above pre-alarm.", analysis.Text);
+            Private.Call(form, "button3_Click", form, EventArgs.Empty);
+            Assert.Equal("", analysis.Text);
         }
 
         [Fact]

@@ -130,6 +130,16 @@ namespace BrataVan.Tests
             timer.Start();
             return timer;
         }
+
+        /// <summary>Answers the next file dialog (Mono's own) with the given file.</summary>
+        public static Timer ChooseFile(string path)
+        {
+            return Drive<Form>(f =>
+            {
+                f.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                f.Controls.OfType<Button>().Single(b => b.Text == "Open").PerformClick();
+            }, f => f.GetType().Name == "DialogForm");
+        }
     }
 
     /// <summary>
