@@ -1432,7 +1432,6 @@ namespace BrataVan
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmMainNewUI_FormClosing_1);
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmMainNewUI_FormClosing);
             this.Shown += new System.EventHandler(this.frmMainNewUI_Shown);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FrmMainNewUI_KeyDown);
             this.tableLayoutPanel_Main.ResumeLayout(false);

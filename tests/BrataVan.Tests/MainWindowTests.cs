@@ -414,10 +414,9 @@ namespace BrataVan.Tests
             try
             {
                 GlobalVariables.InstanceOfReportingV2.Show();
-                var closing = new FormClosingEventArgs(CloseReason.UserClosing, false);
-                Private.Call(form, "FrmMainNewUI_FormClosing", form, closing);
-                Assert.True(closing.Cancel);
+                Private.Call(form, "btnQuit_Click", form, EventArgs.Empty);
                 Assert.False(form.Visible);
+                Assert.False(form.IsDisposed);
             }
             finally
             {
