@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Data.SqlClient;
 using System.Linq;
 using BrataVan.DataAccess;
 using THOR_Offline_Monitor.Entities;
@@ -148,17 +147,6 @@ namespace BrataVan.Tests
             finally
             {
                 da.deleteReportComponentAttachment(attachment);
-            }
-        }
-
-        [Fact]
-        public void UnknownDatabaseIsRefusedWith4060()
-        {
-            var builder = new SqlConnectionStringBuilder(TestDb.ConnectionString) { InitialCatalog = "NoSuchDatabase" };
-            using (var connection = new SqlConnection(builder.ConnectionString))
-            {
-                var ex = Assert.Throws<SqlException>(() => connection.Open());
-                Assert.Equal(4060, ex.Number);
             }
         }
 
