@@ -24,7 +24,7 @@ export DISPLAY=:77
 for i in $(seq 1 100); do xdotool getmouselocation > /dev/null 2>&1 && break; sleep 0.1; done
 cd "$TESTOUT"
 set +e
-mono "$RUNNER" BrataVan.Tests.dll -parallel none -noshadow -xml results.xml
+timeout 1800 mono "$RUNNER" BrataVan.Tests.dll -parallel none -noshadow -xml results.xml
 rc=$?
 kill $XVFB_PID
 set -e

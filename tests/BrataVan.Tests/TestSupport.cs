@@ -134,6 +134,8 @@ namespace BrataVan.Tests
         /// <summary>Answers the next file dialog (Mono's own) with the given file.</summary>
         public static Timer ChooseFile(string path)
         {
+            // Mono's dialog falls back to the Desktop folder and stops on a message when it is missing.
+            System.IO.Directory.CreateDirectory(System.IO.Path.Combine(Environment.GetEnvironmentVariable("HOME"), "Desktop"));
             return Drive<Form>(f =>
             {
                 f.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
