@@ -66,10 +66,10 @@ namespace BrataVan.Tests
                 {
                     if (form.GetType().Name != "MessageBoxForm" || !form.Visible)
                         continue;
-                    string text = (string)form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                    string text = Private.Get<string>(form, "msgbox_text");
                     Texts.Add(text);
                     DialogResult answer = _answer(text);
-                    var buttons = (Button[])form.GetType().GetField("buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                    var buttons = Private.Get<Button[]>(form, "buttons");
                     buttons.First(b => b != null && b.Text.Replace("&", "") == answer.ToString()).PerformClick();
                 }
             };
