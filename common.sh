@@ -10,7 +10,7 @@ export MONO_IOMAP=all
 
 install_missing() {
     local missing=""
-    for p in mono-complete libgdiplus xvfb xauth xdotool postgresql gcc; do
+    for p in mono-complete libgdiplus xvfb xauth xdotool openbox postgresql gcc; do
         dpkg -s "$p" >/dev/null 2>&1 || missing="$missing $p"
     done
     if [ -n "$missing" ]; then

@@ -14,5 +14,6 @@ cd "$OUT"
 if [ -n "$DISPLAY" ]; then
     mono BrataVan.exe "$@"
 else
-    xvfb-run -a -s "-screen 0 1600x1000x24" mono BrataVan.exe "$@"
+    # A window manager, so that the window's Maximized state takes effect.
+    xvfb-run -a -s "-screen 0 2560x1440x24" sh -c 'openbox & exec mono BrataVan.exe "$@"' sh "$@"
 fi

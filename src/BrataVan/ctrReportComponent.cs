@@ -527,16 +527,6 @@ namespace BrataVan
                         var OrderReport = 0;
                         foreach (ReportComponentAttachements Ra in Attachments)
                         {
-                            try
-                            {
-                                // Every attachment is written back with ShowImageReport forced to
-                                // true. Any "hide from pages" choice is lost the next time the sub
-                                // report is saved.
-                                Ra.ShowImageReport = true;
-                            }
-                            catch
-                            {
-                            }
                             // OrderImage is renumbered 1..n from the list's current order. This
                             // makes the list position, not the stored order, the saved order.
                             OrderReport = OrderReport + 1;
@@ -945,19 +935,15 @@ namespace BrataVan
                 if (Attachments == null)
                     Attachments = new List<ReportComponentAttachements>();
                 // The item is added to the list in place, so the setter does not run and the shown
-                // index is not reset. It is written only by Save, which finds a larger count than
-                // the snapshot.
+                // index is not reset. Save writes it, as it finds a larger count than the snapshot
+                // (the show switch writes it at once when showing it turns the switch on).
                 Attachments.Add(RCA);
-                lblPointName.Text = modalDataAttachments.cbxName.Text;
-                lblPicturesIndexAndCounter.Text = Attachments.Count.ToString() + " / " + Attachments.Count.ToString();
-                if (Attachments.Count > 1)
-                {
-                    picPreviousImage.Visible = true;
-                    picNextImage.Visible = false;
-                }
-                btnDeleteAttachedPicture.Visible = true;
-                // The shown picture is the new last item, so the index points at it.
+                // The shown picture is the new last item: the index points at it, and its own
+                // values are shown.
                 attachementIndex = Attachments.Count - 1;
+                loadAttachement(attachementIndex);
+                btnDeleteAttachedPicture.Visible = true;
+                txtBoxAnnotation.Visible = true;
 
             }
             catch (Exception e)

@@ -1419,7 +1419,7 @@ namespace BrataVan
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(11F, 24F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.AutoSize = true;
+            this.AutoSize = false;
             this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(28)))), ((int)(((byte)(41)))), ((int)(((byte)(56)))));
             this.ClientSize = new System.Drawing.Size(3130, 1466);
             this.Controls.Add(this.tableLayoutPanel_Main);
@@ -1432,6 +1432,7 @@ namespace BrataVan
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmMainNewUI_FormClosing_1);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmMainNewUI_FormClosing);
             this.Shown += new System.EventHandler(this.frmMainNewUI_Shown);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FrmMainNewUI_KeyDown);
             this.tableLayoutPanel_Main.ResumeLayout(false);

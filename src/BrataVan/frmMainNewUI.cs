@@ -248,9 +248,14 @@ namespace BrataVan
             LoadMachineGrid(_FullMachineList);
         }
 
+        /// <summary>
+        /// The close box goes through Quit. The close that Application.Exit itself raises is not
+        /// handed back, or the two would call each other.
+        /// </summary>
         private void FrmMainNewUI_FormClosing(object sender, FormClosingEventArgs e)
         {
-            btnQuit_Click(sender, e);
+            if (e.CloseReason != CloseReason.ApplicationExitCall)
+                btnQuit_Click(sender, e);
         }
 
         private void btnPointsToGrease_Click(object sender, EventArgs e)
@@ -532,22 +537,22 @@ namespace BrataVan
                     txtBoxMacNumber.Text = "NA";
                 else
                     txtBoxMacNumber.Text = selectedMachine.MachineNumber;
-                if (selectedMachine.InputSpeed.Equals(DBNull.Value))
-                    dInputSpeed.Text = "0";
-                else
-                    dInputSpeed.Text =Math.Round(selectedMachine.InputSpeed,2).ToString();
                 if (selectedMachine.SpeedUnit == null)
                     cBoxSpeedUnit.Text = "CPM";
                 else
                     cBoxSpeedUnit.Text = selectedMachine.SpeedUnit;
-                if (selectedMachine.Power.Equals(DBNull.Value))
-                    dInputPower.Text = "0";
+                if (selectedMachine.InputSpeed.Equals(DBNull.Value))
+                    dInputSpeed.Text = "0";
                 else
-                    dInputPower.Text = Math.Round(selectedMachine.Power,2).ToString();
+                    dInputSpeed.Text =Math.Round(selectedMachine.InputSpeed,2).ToString();
                 if (selectedMachine.PowerUnit == null)
                     cBoxPowerUnit.Text = "HP";
                 else
                     cBoxPowerUnit.Text = selectedMachine.PowerUnit;
+                if (selectedMachine.Power.Equals(DBNull.Value))
+                    dInputPower.Text = "0";
+                else
+                    dInputPower.Text = Math.Round(selectedMachine.Power,2).ToString();
                 if (selectedMachine.IsoCat.Equals(DBNull.Value))
                     dInputISO.Text = "0";
                 else
@@ -711,6 +716,9 @@ namespace BrataVan
             flowLayoutPanelComp.Controls.Clear();
             int i = 0;
             int position = 0;
+            // The rebuilt strip starts unscrolled, and its width is summed anew.
+            location = 0;
+            AcuSizeComponents = 0;
             flowLayoutPanel_ComponentsButtons.Controls.Clear();
             flowLayoutPanelComp.Visible = false; 
             foreach (THOR_Offline_Monitor.Entities.Component comp in _comps)
@@ -812,8 +820,7 @@ namespace BrataVan
                 }
                 i++;
                 // SizeComponents is half of one button's width and is the step used by the arrow
-                // scrolling. AcuSizeComponents accumulates width plus margin for every button and
-                // is never reset here, so it grows on each reload.
+                // scrolling. AcuSizeComponents accumulates width plus margin for every button.
                 SizeComponents = tableLayoutPanelbutton.Size.Width / 2;
                 AcuSizeComponents += tableLayoutPanelbutton.Size.Width + tableLayoutPanelbutton.Margin.Right;
             }
@@ -846,8 +853,9 @@ namespace BrataVan
             }
 
             //Forcing an update on the orderning of the flowLayout (Righ now I cannot if we the user is drag and dropiing the control that is not updating correctly)
-            flowLayoutPanel_ComponentsButtons.AutoScroll = true;
+            // It ends with the designer's AutoScroll on: Mono scrolls the strip only then.
             flowLayoutPanel_ComponentsButtons.AutoScroll = false;
+            flowLayoutPanel_ComponentsButtons.AutoScroll = true;
             flowLayoutPanelComp.Visible = true;
         }
 
@@ -1671,7 +1679,7 @@ namespace BrataVan
             if ((location - SizeComponents) > 0)
             {
                 location = location - SizeComponents;
-                flowLayoutPanel_ComponentsButtons.HorizontalScroll.Value = location;
+                flowLayoutPanel_ComponentsButtons.AutoScrollPosition = new Point(location, 0);
             }
             else
             {
@@ -1688,7 +1696,7 @@ namespace BrataVan
             if (((location + SizeComponents) < AcuSizeComponents / 2))
             {
                 location = location + SizeComponents;
-                flowLayoutPanel_ComponentsButtons.HorizontalScroll.Value = location;
+                flowLayoutPanel_ComponentsButtons.AutoScrollPosition = new Point(location, 0);
 
             }
         }
@@ -1727,6 +1735,7 @@ namespace BrataVan
             if (File.Exists(PicMachine.ImageLocation))
                 File.Delete(PicMachine.ImageLocation);
             PicMachine.ImageLocation = "";
+            PicMachine.Image = null;
             PicMachine.BackColor = BetavibColors.PictureBackgroundColor;
             selectedMachine.Picture = "";
             btnDeletePicture.Visible = true;

@@ -69,6 +69,10 @@ sealed class Translator
             After(node.LastTokenIndex, () => " LIMIT " + x.Emit(top.Expression));
         }
 
+        // SQL Server sorts NULL first ascending and last descending; PostgreSQL the other way round
+        public override void Visit(ExpressionWithSortOrder node) =>
+            After(node.LastTokenIndex, () => node.SortOrder == SortOrder.Descending ? " NULLS LAST" : " NULLS FIRST");
+
         public override void Visit(ConvertCall node) =>
             x.replace[node.FirstTokenIndex] = (node.LastTokenIndex, () => "CAST(" + x.Emit(node.Parameter) + " AS " + MapType(node.DataType) + ")");
 
