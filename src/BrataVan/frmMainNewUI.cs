@@ -1691,9 +1691,8 @@ namespace BrataVan
 
         private void pbArrowRight_Click(object sender, EventArgs e)
         {
-            // Moves right only while the next offset stays below half the total accumulated button
-            // width.
-            if (((location + SizeComponents) < AcuSizeComponents / 2))
+            // Moves right while part of the buttons still lies beyond the strip's visible width.
+            if (location < AcuSizeComponents - flowLayoutPanel_ComponentsButtons.Width)
             {
                 location = location + SizeComponents;
                 flowLayoutPanel_ComponentsButtons.AutoScrollPosition = new Point(location, 0);

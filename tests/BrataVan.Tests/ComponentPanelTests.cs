@@ -119,7 +119,10 @@ namespace BrataVan.Tests
                 ctrReportComponent fan = OpenPanel("Fan");
                 Control counter = Private.Get<Control>(fan, "lblPicturesIndexAndCounter");
                 TextBoxX annotation = Private.Get<TextBoxX>(fan, "txtBoxAnnotation");
+                SwitchButton show = Private.Get<SwitchButton>(fan, "sbShowImage");
                 Assert.Equal("1 / 1", counter.Text);
+                show.Value = false;
+                Assert.False(TestDb.Scalar<bool>("SELECT ShowImageReport FROM ReportComponentAttachments WHERE ReportComponentAttachmentId = @id", new { id = FanAttachment }));
 
                 using (Dialogs.ChooseFile(picture))
                 using (Dialogs.Drive<ModalDataAttachment>(d =>
@@ -133,6 +136,8 @@ namespace BrataVan.Tests
                 }))
                     Private.Call(fan, "AddPictureMenuItem_Click", Private.Get<ToolStripMenuItem>(fan, "AddPictureMenuItem"), EventArgs.Empty);
                 Assert.Equal("2 / 2", counter.Text);
+                Assert.Equal("After balancing", annotation.Text);
+                Assert.True(show.Value);
 
                 // The annotation box edits the picture shown, the new one.
                 annotation.Text = "After balancing, 1.1 mm/s";
@@ -140,12 +145,13 @@ namespace BrataVan.Tests
                 var stored = new DataAccess.DataAccess().GetSubReportsAttachements(TestDb.FanEntryMay).OrderBy(a => a.OrderImage).ToArray();
                 Assert.Equal(new[] { "1x peak at fan speed", "After balancing, 1.1 mm/s" }, stored.Select(a => a.Annotation).ToArray());
                 Assert.Equal("Fan NDE after|Fan NDE|1|Spectrum|Velocity", string.Join("|", stored[1].Name, stored[1].Point, stored[1].Dir, stored[1].Type, stored[1].TypeDetails));
+                // The save keeps the first picture hidden.
+                Assert.Equal(new bool?[] { false, true }, stored.Select(a => a.ShowImageReport).ToArray());
 
                 Private.Call(fan, "picPreviousImage_Click", null, EventArgs.Empty);
                 Assert.Equal("1 / 2", counter.Text);
                 Assert.Equal("1x peak at fan speed", annotation.Text);
-                Private.Get<SwitchButton>(fan, "sbShowImage").Value = false;
-                Assert.False(TestDb.Scalar<bool>("SELECT ShowImageReport FROM ReportComponentAttachments WHERE ReportComponentAttachmentId = @id", new { id = FanAttachment }));
+                Assert.False(show.Value);
 
                 Private.Call(fan, "picNextImage_Click", null, EventArgs.Empty);
                 using (var boxes = new MessageBoxes(text => DialogResult.Yes))

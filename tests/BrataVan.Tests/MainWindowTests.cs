@@ -88,13 +88,67 @@ namespace BrataVan.Tests
         }
 
         [Fact]
+        public void WindowLayoutFollowsTheWindowSize()
+        {
+            form = MainWindow.Open();
+            form.Width += 300;
+            Application.DoEvents();
+            Assert.Equal(form.ClientSize.Width, Get<TableLayoutPanel>("tableLayoutPanel_Main").Width);
+        }
+
+        [Fact]
+        public void ComponentArrowsScrollToTheLastTabAndBack()
+        {
+            // Feed Pump with six components: more than four get the arrows.
+            string[] names = { "Coupling", "Base", "Valve", "Seal" };
+            for (int i = 0; i < names.Length; i++)
+            {
+                var component = new Guid("c0000000-0000-4000-8000-00000000002" + (i + 3));
+                TestDb.Execute("INSERT INTO ComponentTable (ComponentID, ComponentName, MachineName, MachineID, Courant, VisibleInReport) VALUES (@component, @name, 'Feed Pump FP-202', @machine, @position, 1)",
+                    new { component, name = names[i], machine = TestDb.FeedPump, position = i + 2 });
+                TestDb.Execute("INSERT INTO PointTable (PointID, PointName, PointNumber, MachineName, MachineID, ComponentID, PointsOrder, Visibility, Grease) VALUES (@point, @name, @number, 'Feed Pump FP-202', @machine, @component, @number, 1, 0)",
+                    new { point = Guid.NewGuid(), name = names[i], number = i + 3, machine = TestDb.FeedPump, component });
+            }
+            try
+            {
+                form = MainWindow.Open();
+                ClickMachine("Feed Pump FP-202");
+                var strip = Get<FlowLayoutPanel>("flowLayoutPanel_ComponentsButtons");
+                Control first = ComponentTabs[0], last = ComponentTabs[5];
+                int start = first.Left;
+                Assert.True(last.Right > strip.ClientSize.Width);
+                for (int i = 0; i < 20; i++)
+                    Private.Call(form, "pbArrowRight_Click", form, EventArgs.Empty);
+                Assert.InRange(last.Right, strip.ClientSize.Width - last.Margin.Right, strip.ClientSize.Width);
+                for (int i = 0; i < 20; i++)
+                    Private.Call(form, "pbArrowLeft_Click", form, EventArgs.Empty);
+                Assert.Equal(start, first.Left);
+
+                // After other machines the strip starts anew: one click is one step.
+                Private.Call(form, "pbArrowRight_Click", form, EventArgs.Empty);
+                ClickMachine("Gearbox GB-303");
+                ClickMachine("Feed Pump FP-202");
+                first = ComponentTabs[0];
+                Private.Call(form, "pbArrowRight_Click", form, EventArgs.Empty);
+                Assert.Equal(start - first.Width / 2, first.Left);
+            }
+            finally
+            {
+                TestDb.Execute("DELETE FROM PointTable WHERE MachineID = @machine AND PointNumber > 2", new { machine = TestDb.FeedPump });
+                TestDb.Execute("DELETE FROM ComponentTable WHERE MachineID = @machine AND Courant > 1", new { machine = TestDb.FeedPump });
+            }
+        }
+
+        [Fact]
         public void SelectingAMachineLoadsItsDataGreasePointsReportsAndComponents()
         {
             form = MainWindow.Open();
             ClickMachine("Gearbox GB-303");
             Assert.Equal("GB-303", Get<Control>("txtBoxMacNumber").Text);
             Assert.Equal(1780m, decimal.Parse(Get<Control>("dInputSpeed").Text));
+            // Stored in HP, after a machine in Kw: shown as stored, not converted.
             Assert.Equal("HP", Get<ComboBox>("cBoxPowerUnit").Text);
+            Assert.Equal(75m, decimal.Parse(Get<Control>("dInputPower").Text));
             Assert.Equal("3", Get<ComboBox>("dInputISO").Text);
             Assert.Equal("Not defined", Get<Control>("lblFaultFrequencies").Text);
             Assert.Equal(new[] { "Gearbox input" }, GreaseButtons.Select(b => b.Text).ToArray());
@@ -115,6 +169,9 @@ namespace BrataVan.Tests
             Private.Call(form, "dgMachineLists_ColumnHeaderMouseClick", Machines, new DataGridViewCellMouseEventArgs(0, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
             Assert.Equal(new[] { "Gearbox GB-303", "Cooling Fan CF-101", "Feed Pump FP-202" }, MachineNames);
             Assert.Equal("InstallationDate", GlobalVariables.SortMachineTree);
+            // The machine on no route comes last in the route order, as SQL Server sorts NULL.
+            Private.Call(form, "byRouteOrderToolStripMenuItem_Click", form, EventArgs.Empty);
+            Assert.Equal("Gearbox GB-303", MachineNames.Last());
         }
 
         [Fact]
@@ -417,6 +474,16 @@ namespace BrataVan.Tests
                 Private.Call(form, "btnQuit_Click", form, EventArgs.Empty);
                 Assert.False(form.Visible);
                 Assert.False(form.IsDisposed);
+
+                // The close box does the same.
+                form.Show();
+                form.Close();
+                Assert.False(form.Visible);
+                Assert.False(form.IsDisposed);
+                // The close that Application.Exit raises is not handed back to Quit.
+                var exitCall = new FormClosingEventArgs(CloseReason.ApplicationExitCall, false);
+                Private.Call(form, "FrmMainNewUI_FormClosing", form, exitCall);
+                Assert.False(exitCall.Cancel);
             }
             finally
             {
