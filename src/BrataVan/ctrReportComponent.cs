@@ -944,6 +944,7 @@ namespace BrataVan
                 loadAttachement(attachementIndex);
                 btnDeleteAttachedPicture.Visible = true;
                 txtBoxAnnotation.Visible = true;
+                sbShowImage.Visible = true;
 
             }
             catch (Exception e)

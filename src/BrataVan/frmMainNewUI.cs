@@ -134,13 +134,15 @@ namespace BrataVan
                         break;
                     }
                 }
+                dgMachineLists.Rows[selectedRowIndex].Selected = true;
+                dgMachineLists.FirstDisplayedScrollingRowIndex = selectedRowIndex;
                 DgMachineLists_CellClick(this, new DataGridViewCellEventArgs(0, selectedRowIndex));
             }
         }
 
         /// <summary>
-        /// Applies the header checkbox state to every row. It writes into _FullMachineList by grid
-        /// row index, so the grid must be showing the full, unfiltered list in the same order.
+        /// Applies the header checkbox state to every row shown, and to the same machine in
+        /// _FullMachineList, found by name as in DgMachineLists_CellClick.
         /// </summary>
         private void HeaderCheckBox_Clicked(Object sender, EventArgs e)
         {
@@ -151,7 +153,7 @@ namespace BrataVan
             {
                 DataGridViewCheckBoxCell chk = (DataGridViewCheckBoxCell)dr.Cells["AddToReport"] as DataGridViewCheckBoxCell;
                 chk.Value = headerCheckBox.Checked;
-                _FullMachineList.Rows[dr.Index]["AddToReport"] = headerCheckBox.Checked;
+                _FullMachineList.Select("MachineName = '" + dr.Cells["MachineName"].Value?.ToString()?.Replace("'", "''") + "'")[0]["AddToReport"] = headerCheckBox.Checked;
             }
         }
 
@@ -1327,9 +1329,14 @@ namespace BrataVan
             this._Order = "asc";
         }
 
+        /// <summary>
+        /// Asks once, on the close that Application.Exit raises: every other close is handed to
+        /// Quit, which exits or only hides the form.
+        /// </summary>
         private void frmMainNewUI_FormClosing_1(object sender, FormClosingEventArgs e)
         {
-            CheckForUnsavedSchanges();
+            if (e.CloseReason == CloseReason.ApplicationExitCall)
+                CheckForUnsavedSchanges();
         }
 
         /// <summary>
@@ -1696,6 +1703,8 @@ namespace BrataVan
             {
                 location = location + SizeComponents;
                 flowLayoutPanel_ComponentsButtons.AutoScrollPosition = new Point(location, 0);
+                // The strip stops at its last position, and location stays there with it.
+                location = -flowLayoutPanel_ComponentsButtons.AutoScrollPosition.X;
 
             }
         }

@@ -158,10 +158,21 @@ namespace BrataVan.Tests
                     Private.Call(fan, "btnDeleteAttachedPicture_Click", null, EventArgs.Empty);
                 Assert.Equal(FanAttachment, TestDb.Scalar<Guid>("SELECT ReportComponentAttachmentId FROM ReportComponentAttachments WHERE ReportComponentId = @id", new { id = TestDb.FanEntryMay }));
                 Assert.Equal("1 / 1", counter.Text);
+
+                // The first picture of a date with none shows its show switch too.
+                ctrAlarm march = Tiles(fan)[1];
+                Private.Call(march, "lblStatus_Click", march, EventArgs.Empty);
+                Assert.False(show.Visible);
+                using (Dialogs.ChooseFile(picture))
+                using (Dialogs.Drive<ModalDataAttachment>(d => Private.Call(d, "btnSave_Click", d, EventArgs.Empty)))
+                    Private.Call(fan, "AddPictureMenuItem_Click", Private.Get<ToolStripMenuItem>(fan, "AddPictureMenuItem"), EventArgs.Empty);
+                Assert.Equal("1 / 1", counter.Text);
+                Assert.True(show.Visible);
             }
             finally
             {
                 TestDb.Execute("DELETE FROM ReportComponentAttachments WHERE ReportComponentId = @id AND ReportComponentAttachmentId <> @keep", new { id = TestDb.FanEntryMay, keep = FanAttachment });
+                TestDb.Execute("DELETE FROM ReportComponentAttachments WHERE ReportComponentId = @id", new { id = FanEntryMarch });
                 TestDb.Execute("UPDATE ReportComponentAttachments SET ShowImageReport = 1, OrderImage = 1, Annotation = '1x peak at fan speed' WHERE ReportComponentAttachmentId = @id", new { id = FanAttachment });
                 File.Delete(picture);
                 foreach (string saved in Directory.GetFiles(pictures, "4d000000-0000-4000-8000-000000000001-*"))

@@ -70,6 +70,11 @@ namespace BrataVan.Tests
             {
                 form = MainWindow.Open(false);
                 Assert.Equal("Feed Pump FP-202", Get<Control>("lblMachine").Text);
+
+                // A value written later selects that machine, in the list too.
+                Private.Call(form, "_RegistryHelper_ReportMachineId_RegistryValueChanged", "", "ReportMachineId", TestDb.Gearbox.ToString());
+                Assert.Equal("Gearbox GB-303", Get<Control>("lblMachineTitle").Text);
+                Assert.Equal("Gearbox GB-303", Machines.SelectedRows[0].Cells["MachineName"].Value);
             }
             finally
             {
@@ -120,6 +125,9 @@ namespace BrataVan.Tests
                 for (int i = 0; i < 20; i++)
                     Private.Call(form, "pbArrowRight_Click", form, EventArgs.Empty);
                 Assert.InRange(last.Right, strip.ClientSize.Width - last.Margin.Right, strip.ClientSize.Width);
+                int end = first.Left;
+                Private.Call(form, "pbArrowLeft_Click", form, EventArgs.Empty);
+                Assert.Equal(end + first.Width / 2, first.Left);
                 for (int i = 0; i < 20; i++)
                     Private.Call(form, "pbArrowLeft_Click", form, EventArgs.Empty);
                 Assert.Equal(start, first.Left);
@@ -210,8 +218,13 @@ namespace BrataVan.Tests
             var table = Get<DataTable>("_FullMachineList");
             Private.Call(form, "DgMachineLists_CellClick", form, new DataGridViewCellEventArgs(1, 1));
             Assert.Equal(new[] { false, true, false }, table.Rows.Cast<DataRow>().Select(r => Convert.ToBoolean(r["AddToReport"])).ToArray());
+            // During a search it ticks the machines found.
             var header = Get<CheckBox>("headerCheckBox");
             header.Checked = true;
+            Get<TextBox>("txtSearchMachine").Text = "Gear";
+            Private.Call(form, "HeaderCheckBox_Clicked", header, EventArgs.Empty);
+            Assert.Equal(new[] { false, true, true }, table.Rows.Cast<DataRow>().Select(r => Convert.ToBoolean(r["AddToReport"])).ToArray());
+            Get<TextBox>("txtSearchMachine").Text = "";
             Private.Call(form, "HeaderCheckBox_Clicked", header, EventArgs.Empty);
             Assert.True(table.Rows.Cast<DataRow>().All(r => Convert.ToBoolean(r["AddToReport"])));
         }
@@ -475,15 +488,21 @@ namespace BrataVan.Tests
                 Assert.False(form.Visible);
                 Assert.False(form.IsDisposed);
 
-                // The close box does the same.
+                // The close box does the same. An unsaved change is asked about once, on the
+                // close that Application.Exit raises, which is not handed back to Quit.
                 form.Show();
-                form.Close();
-                Assert.False(form.Visible);
-                Assert.False(form.IsDisposed);
-                // The close that Application.Exit raises is not handed back to Quit.
-                var exitCall = new FormClosingEventArgs(CloseReason.ApplicationExitCall, false);
-                Private.Call(form, "FrmMainNewUI_FormClosing", form, exitCall);
-                Assert.False(exitCall.Cancel);
+                Get<Control>("txtSummary").Text = "Not saved.";
+                using (var boxes = new MessageBoxes(text => DialogResult.No))
+                {
+                    form.Close();
+                    Assert.False(form.Visible);
+                    Assert.False(form.IsDisposed);
+                    var exitCall = new FormClosingEventArgs(CloseReason.ApplicationExitCall, false);
+                    Private.Call(form, "frmMainNewUI_FormClosing_1", form, exitCall);
+                    Private.Call(form, "FrmMainNewUI_FormClosing", form, exitCall);
+                    Assert.False(exitCall.Cancel);
+                    Assert.Single(boxes.Texts);
+                }
             }
             finally
             {
