@@ -644,6 +644,8 @@ namespace BrataVan
             dgReports.Columns[0].SortMode = DataGridViewColumnSortMode.NotSortable;
             dgReports.Columns[1].Visible = false;
             dgReports.Columns[2].Visible = false;
+            // Under Mono the hidden columns keep their share of the filled width until a layout.
+            dgReports.PerformLayout();
             dgReports.Columns[3].SortMode = DataGridViewColumnSortMode.NotSortable;
             // The rating column shows only colour: the font is made tiny, and fore colour equals
             // back colour below.
