@@ -24,15 +24,12 @@
 --    them out, but "latest row per date" is picked ORDER BY UpdatedOn DESC.
 --  * RouteTable must NOT have a DepName column. GetMachinesWithStatus selects an unqualified
 --    DepName from "MachineTable LEFT JOIN RouteTable", which would then be ambiguous.
---    InsertRoute's DepName/PlantName/SiteName columns are left out for that reason; that
---    statement is broken SQL and is never called.
+--    InsertRoute writes the plant and site names and the position of each machine.
 --  * KinematicTable must not have PointName/PointNumber, and PointTable must not have
 --    F0/BPFO1../Units. GetKinematicToDisplay selects them unqualified from both tables.
 --  * A NULL measured value or a missing OAAlarmsTable row makes calcStatus grade that value 4 (Red),
 --    because the comparisons are unknown and the CASE falls to ELSE 4.
---  * Unused dead code refers to columns or tables that do not exist here:
---    deleteMachine (SiteTable.MachineID), deletePlant (SiteTable.PlantName) and
---    GetComponentsFromMachine (table "Component"). Nothing calls these methods.
+--  * GetComponentsFromMachine orders the components by ComponentTable.Date.
 
 CREATE TABLE dbo.SiteTable (
     [SiteID]      uniqueidentifier NOT NULL PRIMARY KEY,
@@ -85,7 +82,8 @@ CREATE TABLE dbo.ComponentTable (
     [y]                 decimal(18, 4) NULL,
     [z]                 decimal(18, 4) NULL,
     [ComponentNumber]   nvarchar(100) NULL,
-    [VisibleInReport]   bit NOT NULL DEFAULT 1
+    [VisibleInReport]   bit NOT NULL DEFAULT 1,
+    [Date]              datetime NULL
 );
 
 CREATE TABLE dbo.PointTable (
@@ -170,7 +168,9 @@ CREATE TABLE dbo.RouteTable (
     [RouteID]   uniqueidentifier NOT NULL PRIMARY KEY,
     [RouteName] nvarchar(100) NULL,
     [MachineID] uniqueidentifier NULL,
-    [Position]  int NULL
+    [Position]  int NULL,
+    [PlantName] nvarchar(100) NULL,
+    [SiteName]  nvarchar(100) NULL
 );
 
 CREATE TABLE dbo.BearingTable (

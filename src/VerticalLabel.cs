@@ -20,6 +20,7 @@ class VerticalLabel : Label
         e.Graphics.TranslateTransform(this.Width / 2, this.Height / 2);
         e.Graphics.RotateTransform(RotateAngle);
         e.Graphics.DrawString(RotatedText, this.Font, b, 0, 0);
+        b.Dispose();
         // The base paint runs after the rotated draw, so the label's own Text is painted unrotated
         // on top.
         base.OnPaint(e);

@@ -66,11 +66,10 @@ namespace BrataVan
             FileInfo file2 = new FileInfo(ProcessDirectory.FullName + "\\databaseservername.txt");
             FileInfo file3 = new FileInfo(ProcessDirectory.FullName + "\\Settings.json");
 
-            // The fallback builds the same path again, so a missing database.txt always ends in
-            // the error and exit; the message speaks of a parent folder that is never probed.
+            // A database.txt missing beside the program is looked for in the parent folder.
             if (file1.Exists == false)
             {
-                file1 = new FileInfo(ProcessDirectory.FullName + "\\database.txt");
+                file1 = new FileInfo(ProcessDirectory.Parent.FullName + "\\database.txt");
                 if (file1.Exists == false)
                 {
                     MessageBox.Show("Couldn't find a database.txt file either in the parent folder, nor in the current folder.", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -81,11 +80,10 @@ namespace BrataVan
 
 
 
-            // Settings.json must exist beside the program, as SettingsJson below opens it by bare
-            // name.
+            // Settings.json too is looked for beside the program, then in the parent folder.
             if (file3.Exists == false)
             {
-                file3 = new FileInfo(ProcessDirectory.FullName + "\\Settings.json");
+                file3 = new FileInfo(ProcessDirectory.Parent.FullName + "\\Settings.json");
                 if (file3.Exists == false)
                 {
                     MessageBox.Show("Couldn't find a Settings.json file either in the parent folder, nor in the current folder.", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -99,9 +97,8 @@ namespace BrataVan
 
             AppSource = appSource;
 
-            // The file is opened by relative name, so it resolves against the current directory,
-            // which may differ from Application.StartupPath where the existence check looked.
-            SettingsJson<ReportSettings> setJson = new SettingsJson<ReportSettings>("Settings.json");
+            // The file is opened where the existence check found it.
+            SettingsJson<ReportSettings> setJson = new SettingsJson<ReportSettings>(file3.FullName);
 
             Theme = setJson.GetJsonSettings().Theme;
             SortMachineTree = setJson.GetJsonSettings().MachineTreeSorting;
@@ -120,10 +117,9 @@ namespace BrataVan
             if (lines.Length > 0)
             {
 
-                // Line 10 of database.txt (index 9) is used as the connection string, so a file
-                // with fewer than ten lines throws IndexOutOfRangeException here, before any of
-                // the checks below run.
-                connection = new SqlConnection(lines[9]);
+                // Line 10 of database.txt (index 9) is used as the connection string; a shorter
+                // file gives an empty one, and the checks below still run.
+                connection = new SqlConnection(lines.Length > 9 ? lines[9] : "");
 
                 // The database name is required; a blank second line exits the process.
                 if (lines.Length > 1 && !string.IsNullOrWhiteSpace(lines[1]))

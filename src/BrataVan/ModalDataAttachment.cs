@@ -114,6 +114,8 @@ namespace BrataVan
         private static extern void SendMessage(IntPtr hWnd, int wMsg, int wParam, int lParam);
         private void pnxHead_MouseMove(object sender, MouseEventArgs e)
         {
+            // Only a move with the left button held drags the dialog.
+            if (e.Button != MouseButtons.Left) return;
             ReleaseCapture();
             // 0x112 is WM_SYSCOMMAND and 0xF012 is SC_MOVE with the caption flag, letting the
             // borderless form be dragged by its header after mouse capture is released.

@@ -86,8 +86,8 @@ namespace BrataVan
             // other Tag value leaves the colour unchanged.
             switch (panel.Tag.ToString())
             {
-                // Tag starts at "-1" regardless of the loaded rating, so the first click always
-                // gives Green.
+                // Tag starts at the loaded rating (set in ctrAlarm_Load), so a click gives the
+                // next colour.
                 case "-1":
                     panel.Tag = "0";
                     panel.BackColor = BetavibColors.Green;
@@ -128,6 +128,7 @@ namespace BrataVan
             // back to the database during load.
             FirstControlsLoad = true;
             pRating.BackColor = BetavibColors.FromName(rating);
+            pRating.Tag = Array.IndexOf(new[] { "GREEN", "YELLOW", "ORANGE", "RED" }, rating.ToUpper()).ToString();
             lblStatus.BackColor = BetavibColors.FromName(status);
             if (textAttachament >0)
             {

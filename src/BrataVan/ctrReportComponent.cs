@@ -124,13 +124,12 @@ namespace BrataVan
                 }
                 foreach (ReportComponentAttachements reportAtt in _attachments)
                 {
-                    // oldReportAtt is null for an attachment added since the snapshot, so this
-                    // dereference throws before the null check further down can catch it. Count
-                    // differences are caught above, but not a swap of one id for another.
+                    // oldReportAtt is null for an attachment added since the snapshot: with equal
+                    // counts, one id swapped for another is a change too.
                     var oldReportAtt = _attachments_OriginalValues.Where(p => p.ReportComponentAttachmentId == reportAtt.ReportComponentAttachmentId).FirstOrDefault();
                     // This compares byte-array references, not contents. Reloading the same image
                     // from the database still differs only if the live item got a new array.
-                    if (reportAtt.Picture != oldReportAtt.Picture)
+                    if (oldReportAtt == null || reportAtt.Picture != oldReportAtt.Picture)
                     {
                         return true;
                     }
@@ -869,12 +868,14 @@ namespace BrataVan
                     // offered again.
                     Clipboard.Clear();
                     bm.Save(root);
+                    bm.Dispose();
                     pBox.BackgroundImage = Image.FromFile(root);
                 }
                 else
                 {
                     var bm = new Bitmap(fileName);
                     bm.Save(root);
+                    bm.Dispose();
                     pBox.BackgroundImage = Image.FromFile(root);
                 }
 
@@ -888,6 +889,7 @@ namespace BrataVan
 
                     // The stored bytes are always re-encoded as JPEG, whatever the file's format.
                     tmpImg.Save(ms, ImageFormat.Jpeg);
+                    tmpImg.Dispose();
                     finalOriginal = ms.ToArray();
                 }
 

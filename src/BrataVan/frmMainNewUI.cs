@@ -384,13 +384,13 @@ namespace BrataVan
             }
             selectedMachine.MachineNumber = txtBoxMacNumber.Text;
 
-            // Convert.ToDecimal and Convert.ToInt32 throw on empty or non-numeric text in these
-            // boxes.
-            selectedMachine.InputSpeed = Convert.ToDecimal(dInputSpeed.Text);
+            // An empty box is stored as 0, as a missing value is shown. Convert.ToDecimal and
+            // Convert.ToInt32 throw on non-numeric text in these boxes.
+            selectedMachine.InputSpeed = string.IsNullOrWhiteSpace(dInputSpeed.Text) ? 0 : Convert.ToDecimal(dInputSpeed.Text);
             selectedMachine.SpeedUnit = cBoxSpeedUnit.Text;
-            selectedMachine.Power = Convert.ToDecimal(dInputPower.Text);
+            selectedMachine.Power = string.IsNullOrWhiteSpace(dInputPower.Text) ? 0 : Convert.ToDecimal(dInputPower.Text);
             selectedMachine.PowerUnit = cBoxPowerUnit.Text;
-            selectedMachine.IsoCat = Convert.ToInt32(dInputISO.Text);
+            selectedMachine.IsoCat = string.IsNullOrWhiteSpace(dInputISO.Text) ? 0 : Convert.ToInt32(dInputISO.Text);
             // An installation date outside the SQL datetime range falls back to the first
             // measurement date, and then to now.
             if (!IsValidSqlDatetime(selectedMachine.InstallationDate.ToString()))
@@ -510,6 +510,9 @@ namespace BrataVan
             {
                 selectedMachine = da.GetMachine(selectedMachine.MachineID);
                 lblMachineTitle.Text = selectedMachine.MachineName;
+                // The previous machine's picture path goes, so that neither Delete nor Save acts
+                // on it.
+                PicMachine.ImageLocation = "";
                 if (String.IsNullOrWhiteSpace(selectedMachine.Picture))
                 {
                     PicMachine.Image = null;
@@ -937,8 +940,9 @@ namespace BrataVan
             Point p = destinationControl.PointToClient(new Point(e.X, e.Y));
             var itemBelow = destinationControl.GetChildAtPoint(p);
             // GetChildIndex with false returns -1 instead of throwing when no child sits under the
-            // drop point.
+            // drop point; the button then goes last.
             int originalindex = destinationControl.Controls.GetChildIndex(itemBelow, false); //Gets destino index
+            if (originalindex == -1) originalindex = destinationControl.Controls.Count - 1;
             int Clikedindex = destinationControl.Controls.GetChildIndex(draggedContainer, false); //Gets origin index
             //Then will replace the Control in the index 
             destinationControl.Controls.SetChildIndex(draggedContainer, originalindex);
@@ -949,8 +953,10 @@ namespace BrataVan
             {
                 try
                 {
-                    //Then it will update the value the our CLASSIC DataBase
-                    da.UpdatePositionComponent(Guid.Parse(flowLayoutPanel_ComponentsButtons.Controls[Clikedindex].Controls[1].AccessibleName), Clikedindex, Guid.Parse(flowLayoutPanel_ComponentsButtons.Controls[originalindex].Controls[1].AccessibleName), originalindex);
+                    //Then it will update the value the our CLASSIC DataBase: every button between
+                    // the two has moved one place too.
+                    for (int index = 0; index < flowLayoutPanel_ComponentsButtons.Controls.Count; index++)
+                        da.UpdatePositionComponent(Guid.Parse(flowLayoutPanel_ComponentsButtons.Controls[index].Controls[1].AccessibleName), index);
                     MessageBox.Show("Changes have been saved.", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
                 catch (Exception exc)
@@ -1184,6 +1190,7 @@ namespace BrataVan
                     string newFileName = Path.Combine(Application.StartupPath.ToString(), "Pictures", selectedMachine.MachineID.ToString() + extension);
                     Bitmap bmp = new Bitmap(selectedFileName);
                     bmp.Save(newFileName);
+                    bmp.Dispose();
 
                     PicMachine.ImageLocation = newFileName;
                     PicMachine.BackColor = BetavibColors.PictureBackgroundColor;
@@ -1399,8 +1406,9 @@ namespace BrataVan
                     }
                     else
                     {
-                        // With no reports, selectedReport still holds whatever was set before, and
-                        // the components are loaded against it.
+                        // With no reports there is no selected report: the components load empty,
+                        // and Save creates a new report.
+                        selectedReport = null;
                         loadComponents(selectedReport);
                     }
                 }
@@ -1858,19 +1866,20 @@ namespace BrataVan
         }
 
         /// <summary>
-        /// Warns when the speed is negative or above 99999 and returns focus to the box.
-        /// Convert.ToDecimal throws on empty text.
+        /// Warns when the speed is negative or above 99999 and returns focus to the box. An empty
+        /// box counts as 0, as Save stores it.
         /// </summary>
         private void dInputSpeed_Leave(object sender, EventArgs e)
         {
             TextBox txtSpeed = sender as TextBox;
-            if (Convert.ToDecimal(txtSpeed.Text) < 0)
+            decimal speed = string.IsNullOrWhiteSpace(txtSpeed.Text) ? 0 : Convert.ToDecimal(txtSpeed.Text);
+            if (speed < 0)
             {
                 MessageBox.Show(this, "You must add a number bigger than zero (0)", "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 dInputSpeed.Focus();
 
             }
-            else if (Convert.ToDecimal(txtSpeed.Text) > 99999)
+            else if (speed > 99999)
             {
                 MessageBox.Show(this, "You must enter a limit value 6 numbers or less than 99999", "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 dInputSpeed.Focus();

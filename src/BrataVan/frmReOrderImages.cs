@@ -68,6 +68,8 @@ namespace BrataVan
 
         private void pnxHead_MouseMove(object sender, MouseEventArgs e)
         {
+            // Only a move with the left button held drags the dialog.
+            if (e.Button != MouseButtons.Left) return;
             ReleaseCapture();
             SendMessage(this.Handle, 0x112, 0xf012, 0);
         }
@@ -148,8 +150,8 @@ namespace BrataVan
         private void OrderPicture_OnMouseDown(object sender, EventArgs e)
         {
             // Remember which thumbnail got the mouse down, because the drop handler uses this
-            // field rather than the dragged data.
-            lastSelectedContainer = (OrderPicture)sender;
+            // field rather than the dragged data. The sender is the thumbnail's layout panel.
+            lastSelectedContainer = (OrderPicture)((Control)sender).Parent;
         }
 
         private void Dragging(Control control)
@@ -159,7 +161,9 @@ namespace BrataVan
 
         private void OrderPicture_MouseMove(object sender, MouseEventArgs e)
         {
-            if (e.Button == MouseButtons.Left) Dragging(((Control)sender).Parent);
+            // The thumbnail's layout panel is dragged, as from its picture, which is what the drop
+            // handler reads.
+            if (e.Button == MouseButtons.Left) Dragging(((Control)sender).Controls[0]);
         }
 
         private void OrderPicture_MouseDown(object sender, MouseEventArgs e)

@@ -67,9 +67,10 @@ namespace BrataVan.Helpers
             try
             {
                 WindowsIdentity identity = WindowsIdentity.GetCurrent();
-                // WQL needs backslashes and quotes escaped, and KeyPath excludes the hive, so the
-                // SID is placed directly before the subkey.
-                string path = string.Format("SELECT * FROM RegistryValueChangeEvent WHERE Hive='{0}' AND KeyPath='{1}\\\\{2}' AND ValueName='{3}'", _hive, identity.User.Value, _subkey.Replace("\\", "\\\\").Replace("'", "\\'"), _valueKeyName.Replace("\\", "\\\\").Replace("'", "\\'"));
+                // WQL needs backslashes and quotes escaped, and KeyPath excludes the hive, so under
+                // HKEY_USERS the SID is placed directly before the subkey, and under another hive
+                // the subkey stands alone.
+                string path = string.Format("SELECT * FROM RegistryValueChangeEvent WHERE Hive='{0}' AND KeyPath='{1}{2}' AND ValueName='{3}'", _hive, _hive == "HKEY_USERS" ? identity.User.Value + "\\\\" : "", _subkey.Replace("\\", "\\\\").Replace("'", "\\'"), _valueKeyName.Replace("\\", "\\\\").Replace("'", "\\'"));
                 WqlEventQuery query = new WqlEventQuery(path);
 
                 _watcher = new ManagementEventWatcher(query);

@@ -80,12 +80,12 @@ namespace BrataVan.Tests
                 Private.Call(march, "lblStatus_Click", march, EventArgs.Empty);
                 Assert.Equal("Fan DE velocity above pre-alarm.", Private.Get<TextBoxX>(fan, "txtBoxAnalysis").Text);
 
-                // First click on the May strip gives Green; the May report's rating follows (Motor and Fan Green).
+                // A click on the May strip gives the colour after its Orange; the May report's rating follows.
                 Panel rating = Private.Get<Panel>(may, "pRating");
                 Private.Call(may, "pRating_Click", rating, EventArgs.Empty);
-                Assert.Equal(BetavibColors.Green, rating.BackColor);
-                Assert.Equal("Green", TestDb.Scalar<string>("SELECT Rating FROM ReportComponents WHERE ReportComponentId = @id", new { id = TestDb.FanEntryMay }));
-                Assert.Equal("Green", TestDb.Scalar<string>("SELECT Rating FROM Reports WHERE ReportId = @id", new { id = TestDb.FanReportMay }));
+                Assert.Equal(BetavibColors.Red, rating.BackColor);
+                Assert.Equal("Red", TestDb.Scalar<string>("SELECT Rating FROM ReportComponents WHERE ReportComponentId = @id", new { id = TestDb.FanEntryMay }));
+                Assert.Equal("Red", TestDb.Scalar<string>("SELECT Rating FROM Reports WHERE ReportId = @id", new { id = TestDb.FanReportMay }));
 
                 CheckBoxX selectAll = Private.Get<CheckBoxX>(fan, "chkSelectAllDates");
                 Assert.True(selectAll.Checked);
@@ -201,6 +201,8 @@ namespace BrataVan.Tests
                     Private.Call(d, "pnxHead_MouseMove", d, new MouseEventArgs(MouseButtons.Left, 0, 5, 5, 0));   // user32 stand-in
                     FlowLayoutPanel thumbnails = Private.Get<FlowLayoutPanel>(d, "flpShowImages");
                     OrderPicture first = (OrderPicture)thumbnails.Controls[0], last = (OrderPicture)thumbnails.Controls[1];
+                    // A press on the thumbnail beside its picture and box.
+                    Private.Call(last, "tlpComponentImage_MouseDown", last.Controls[0], new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
                     // Drag the second thumbnail's layout onto the first, as pbAttach's mouse move starts it.
                     Point drop = thumbnails.PointToScreen(new Point(first.Left + 5, first.Top + 5));
                     Private.Call(d, "flpShowImages_DragDrop", thumbnails, new DragEventArgs(new DataObject(last.Controls[0]), 0, drop.X, drop.Y, DragDropEffects.All, DragDropEffects.Move));

@@ -1,6 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Linq;
+using System.Threading;
 using BrataVan.DataAccess;
 using THOR_Offline_Monitor.Entities;
 using Xunit;
@@ -36,6 +39,23 @@ namespace BrataVan.Tests
         }
 
         [Fact]
+        public void RouteIsStoredWithEachMachinesPlantSiteAndPosition()
+        {
+            try
+            {
+                da.InsertRoute(new List<Machine> { da.GetMachine(TestDb.Gearbox), da.GetMachine(TestDb.CoolingFan) }, "Test Route");
+                string sql = "SELECT PlantName + '|' + SiteName + '|' + CONVERT(nvarchar(10), Position) FROM RouteTable WHERE RouteName = 'Test Route' AND MachineID = @id";
+                Assert.Equal("Pulp Plant|Riverside Mill|0", TestDb.Scalar<string>(sql, new { id = TestDb.Gearbox }));
+                Assert.Equal("Pulp Plant|Riverside Mill|1", TestDb.Scalar<string>(sql, new { id = TestDb.CoolingFan }));
+                Assert.Equal(2, da.GetMachinesWithStatus(Route: "Test Route").Rows.Count);
+            }
+            finally
+            {
+                da.deleteRoute("Test Route");
+            }
+        }
+
+        [Fact]
         public void MachineLoadsWithItsReportsAndComponents()
         {
             Machine machine = da.GetMachine(TestDb.CoolingFan);
@@ -47,6 +67,47 @@ namespace BrataVan.Tests
 
             var components = da.GetComponentByOrder(TestDb.CoolingFan);
             Assert.Equal(new[] { "Motor", "Fan" }, components.Select(c => c.ComponentName).ToArray());
+            Assert.Equal(new[] { "Fan", "Motor" }, da.GetComponentsFromMachine(TestDb.CoolingFan).Select(c => c.ComponentName).OrderBy(n => n).ToArray());
+        }
+
+        [Fact]
+        public void DeletesRemoveThePlantTheMachineAndTheMeasurement()
+        {
+            Guid plant = Guid.NewGuid(), machine = Guid.NewGuid(), measure = Guid.NewGuid();
+            TestDb.Execute("INSERT INTO PlantTable (PlantID, PlantName, SiteName) VALUES (@plant, 'Test Plant', 'Riverside Mill')", new { plant });
+            TestDb.Execute("INSERT INTO MachineTable (MachineID, MachineName, DepName) VALUES (@machine, 'Test Machine', 'Utilities')", new { machine });
+            TestDb.Execute("INSERT INTO MeasureTable (MeasureID, MachineID, PointNumber, Dir) VALUES (@measure, @machine, 1, 0)", new { measure, machine });
+            TestDb.Execute("INSERT INTO SpectrumTable (SpectrumID, MeasureID, Dir) VALUES (@id, @measure, 0)", new { id = Guid.NewGuid(), measure });
+            try
+            {
+                da.deletePlant("Test Plant");
+                da.deleteMachine(machine);
+                da.deleteMeasurement(measure);
+                Assert.Equal(0, TestDb.Scalar<int>("SELECT COUNT(*) FROM PlantTable WHERE PlantID = @plant", new { plant }));
+                Assert.Equal(0, TestDb.Scalar<int>("SELECT COUNT(*) FROM MachineTable WHERE MachineID = @machine", new { machine }));
+                Assert.Equal(0, TestDb.Scalar<int>("SELECT COUNT(*) FROM MeasureTable WHERE MeasureID = @measure", new { measure }));
+                Assert.Equal(0, TestDb.Scalar<int>("SELECT COUNT(*) FROM SpectrumTable WHERE MeasureID = @measure", new { measure }));
+            }
+            finally
+            {
+                TestDb.Execute("DELETE FROM PlantTable WHERE PlantID = @plant; DELETE FROM MachineTable WHERE MachineID = @machine; DELETE FROM MeasureTable WHERE MeasureID = @measure; DELETE FROM SpectrumTable WHERE MeasureID = @measure", new { plant, machine, measure });
+            }
+        }
+
+        [Fact]
+        public void KinematicRowsAreWrittenForEveryPointAlsoWithoutAPulleyLength()
+        {
+            try
+            {
+                // No sample point has a pulley length (L 0).
+                da.InsertKinematic(TestDb.CoolingFan, 24.75m, "test");
+                Assert.Equal(4, TestDb.Scalar<int>("SELECT COUNT(*) FROM KinematicTable WHERE Units = 'test'"));
+                Assert.Equal(76.032m, TestDb.Scalar<decimal>("SELECT BPFO1 FROM KinematicTable WHERE Units = 'test' AND PointID = 'a0000000-0000-4000-8000-000000000103'"));
+            }
+            finally
+            {
+                TestDb.Execute("DELETE FROM KinematicTable WHERE Units = 'test'");
+            }
         }
 
         [Fact]
@@ -157,6 +218,26 @@ namespace BrataVan.Tests
             Assert.Equal(1, da.calcStatus(TestDb.CoolingFan, 0, 1, may));   // all below pre-alarm
             Assert.Equal(3, da.calcStatus(TestDb.CoolingFan, 0, 3, may));   // OVELO 5.2 between alarm and danger
             Assert.Equal(-1, da.calcStatus(TestDb.CoolingFan, 0, 1, may.AddDays(1)));   // nothing measured that day
+        }
+
+        [Fact]
+        public void DayFirstCultureFindsTheDaysMeasurementsGradesThemAndStoresTheirSpeeds()
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("fr-FR");
+            try
+            {
+                Assert.Equal(3, da.calcStatus(TestDb.CoolingFan, 0, 3, new DateTime(2026, 5, 10, 9, 30, 0)));
+                Assert.Equal(3, da.GetMeasurmentsOfTheDay(TestDb.CoolingFan, new DateTime(2026, 5, 10)).Count);
+                // Gearbox input turns at 0.33 times the machine speed.
+                da.updateMeasurementSpeed(TestDb.Gearbox, 1780m, new DateTime(2026, 5, 11));
+                Assert.Equal(587.4m, TestDb.Scalar<decimal>("SELECT Speed FROM MeasureTable WHERE MachineID = @id", new { id = TestDb.Gearbox }));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+                TestDb.Execute("UPDATE MeasureTable SET Speed = 590 WHERE MachineID = @id", new { id = TestDb.Gearbox });
+            }
         }
 
         [Fact]

@@ -239,15 +239,17 @@ namespace BrataVan.Tests
                 Get<Control>("txtDiagnostic").Text = "Unbalance, 1x radial.";
                 Get<Control>("txtBoxMacNumber").Text = "CF-101A";
                 Get<Control>("dInputSpeed").Text = "1490";
+                Get<Control>("dInputPower").Text = "";
                 Private.Call(form, "btnSave_Click", form, EventArgs.Empty);
                 Assert.Equal("Unbalance, 1x radial.", TestDb.Scalar<string>("SELECT Diagnostic FROM Reports WHERE ReportId = @id", new { id = TestDb.FanReportMay }));
                 Assert.Equal("CF-101A", TestDb.Scalar<string>("SELECT MachineNumber FROM MachineTable WHERE MachineID = @id", new { id = TestDb.CoolingFan }));
                 Assert.Equal(1490m, TestDb.Scalar<decimal>("SELECT InputSpeed FROM MachineTable WHERE MachineID = @id", new { id = TestDb.CoolingFan }));
+                Assert.Equal(0m, TestDb.Scalar<decimal>("SELECT Power FROM MachineTable WHERE MachineID = @id", new { id = TestDb.CoolingFan }));   // an empty box
             }
             finally
             {
                 RestoreFanReportMay();
-                TestDb.Execute("UPDATE MachineTable SET MachineNumber = @n, InputSpeed = @s WHERE MachineID = @id", new { n = number, s = 1485m, id = TestDb.CoolingFan });
+                TestDb.Execute("UPDATE MachineTable SET MachineNumber = @n, InputSpeed = @s, Power = 55 WHERE MachineID = @id", new { n = number, s = 1485m, id = TestDb.CoolingFan });
             }
         }
 
@@ -255,6 +257,27 @@ namespace BrataVan.Tests
         public void NewReportNeedsSitePlantAndDepartment()
         {
             form = MainWindow.Open();
+            // A machine whose reports are gone since the list was loaded: Save makes a new report,
+            // and leaves the report shown before alone.
+            Guid elsewhere = Guid.NewGuid();
+            TestDb.Execute("UPDATE Reports SET MachineID = @elsewhere WHERE MachineID = @id", new { elsewhere, id = TestDb.Gearbox });
+            try
+            {
+                ClickMachine("Gearbox GB-303");
+                Get<Control>("txtSummary").Text = "New round.";
+                using (var boxes = new MessageBoxes())
+                {
+                    Private.Call(form, "btnSave_Click", form, EventArgs.Empty);
+                    Assert.Equal(new[] { "You must select Site, Plant and Department" }, boxes.Texts);
+                }
+                Assert.Equal("Fan unbalance confirmed.", TestDb.Scalar<string>("SELECT Abstract FROM Reports WHERE ReportId = @id", new { id = TestDb.FanReportMay }));
+            }
+            finally
+            {
+                TestDb.Execute("UPDATE Reports SET MachineID = @id WHERE MachineID = @elsewhere", new { elsewhere, id = TestDb.Gearbox });
+            }
+
+            ClickMachine("Cooling Fan CF-101");
             Private.Set(form, "selectedReport", null);
             Get<Control>("txtSummary").Text = "New round.";
             using (var boxes = new MessageBoxes())
@@ -322,6 +345,9 @@ namespace BrataVan.Tests
             {
                 Private.Call(form, "dInputSpeed_Leave", speed, EventArgs.Empty);
                 Assert.Equal(new[] { "You must enter a limit value 6 numbers or less than 99999" }, boxes.Texts);
+                speed.Text = "";
+                Private.Call(form, "dInputSpeed_Leave", speed, EventArgs.Empty);
+                Assert.Single(boxes.Texts);
             }
         }
 
@@ -349,6 +375,14 @@ namespace BrataVan.Tests
                 Private.Call(form, "enlargePictureToolStripMenuItem_Click", form, EventArgs.Empty);
                 Assert.Single(Application.OpenForms.OfType<frmPicture>());
 
+                // Another machine whose picture file is gone: its delete leaves this file alone.
+                TestDb.Execute("UPDATE MachineTable SET Picture = @p WHERE MachineID = @id", new { p = Path.Combine(pictures, "gone.png"), id = TestDb.FeedPump });
+                ClickMachine("Feed Pump FP-202");
+                using (var boxes = new MessageBoxes(text => DialogResult.Yes))
+                    Private.Call(form, "btnDeletePicture_Click", form, EventArgs.Empty);
+                Assert.True(File.Exists(stored));
+                ClickMachine("Cooling Fan CF-101");
+
                 using (var boxes = new MessageBoxes(text => DialogResult.Yes))
                     Private.Call(form, "btnDeletePicture_Click", form, EventArgs.Empty);
                 Assert.False(File.Exists(stored));
@@ -358,7 +392,7 @@ namespace BrataVan.Tests
             {
                 foreach (var enlarged in Application.OpenForms.OfType<frmPicture>().ToList())
                     enlarged.Dispose();
-                TestDb.Execute("UPDATE MachineTable SET Picture = NULL WHERE MachineID = @id", new { id = TestDb.CoolingFan });
+                TestDb.Execute("UPDATE MachineTable SET Picture = NULL WHERE MachineID IN (@fan, @pump)", new { fan = TestDb.CoolingFan, pump = TestDb.FeedPump });
                 if (!hadPictures && Directory.Exists(pictures))
                     Directory.Delete(pictures, true);
             }
@@ -414,10 +448,14 @@ namespace BrataVan.Tests
         [Fact]
         public void ComponentTabsSelectHideAndSwapPositions()
         {
+            Guid belt = new Guid("c0000000-0000-4000-8000-000000000013");
+            TestDb.Execute("INSERT INTO ComponentTable (ComponentID, ComponentName, MachineName, MachineID, Courant, VisibleInReport) VALUES (@belt, 'Belt', 'Cooling Fan CF-101', @machine, 2, 1)", new { belt, machine = TestDb.CoolingFan });
+            TestDb.Execute("INSERT INTO PointTable (PointID, PointName, PointNumber, MachineName, MachineID, ComponentID, PointsOrder, Visibility, Grease) VALUES (@point, 'Belt', 5, 'Cooling Fan CF-101', @machine, @belt, 5, 1, 0)",
+                new { point = Guid.NewGuid(), machine = TestDb.CoolingFan, belt });
             form = MainWindow.Open();
             var panels = Get<FlowLayoutPanel>("flowLayoutPanelComp").Controls.Cast<Control>().ToArray();
             Private.Call(form, "ComponentButton_Click", ComponentTabs[1].Controls[1], EventArgs.Empty);
-            Assert.Equal(new[] { false, true }, panels.Select(p => p.Visible).ToArray());
+            Assert.Equal(new[] { false, true, false }, panels.Select(p => p.Visible).ToArray());
 
             var eye = (PictureBox)ComponentTabs[1].Controls[0];
             try
@@ -433,11 +471,30 @@ namespace BrataVan.Tests
                     Private.Call(form, "flowLayoutPanel_ComponentsButtons_DragDrop", strip, new DragEventArgs(new DataObject(fan), 0, drop.X, drop.Y, DragDropEffects.All, DragDropEffects.Move));
                     Assert.Equal(new[] { "Changes have been saved." }, boxes.Texts);
                 }
-                Assert.Equal(new[] { "Fan", "Motor" }, ComponentTabs.Select(t => t.Controls[1].Text).ToArray());
+                Assert.Equal(new[] { "Fan", "Motor", "Belt" }, ComponentTabs.Select(t => t.Controls[1].Text).ToArray());
                 Assert.Equal(0, TestDb.Scalar<int>("SELECT Courant FROM ComponentTable WHERE ComponentID = @id", new { id = TestDb.FanComponent }));
+
+                // Two places on: the tab passed over moves one place, and every position is stored.
+                Control last = ComponentTabs[2];
+                drop = strip.PointToScreen(new Point(ComponentTabs[0].Left + 5, ComponentTabs[0].Top + 5));
+                using (var boxes = new MessageBoxes())
+                    Private.Call(form, "flowLayoutPanel_ComponentsButtons_DragDrop", strip, new DragEventArgs(new DataObject(last), 0, drop.X, drop.Y, DragDropEffects.All, DragDropEffects.Move));
+                Assert.Equal(new[] { "Belt", "Fan", "Motor" }, ComponentTabs.Select(t => t.Controls[1].Text).ToArray());
+                Guid motorComponent = new Guid("c0000000-0000-4000-8000-000000000011");
+                Assert.Equal(new[] { 0, 1, 2 }, new[] { belt, TestDb.FanComponent, motorComponent }.Select(id => TestDb.Scalar<int>("SELECT Courant FROM ComponentTable WHERE ComponentID = @id", new { id })).ToArray());
+
+                // Dropped beside the tabs, it goes last.
+                drop = strip.PointToScreen(new Point(ComponentTabs[2].Right + 5, ComponentTabs[2].Top + 5));
+                using (var boxes = new MessageBoxes())
+                {
+                    Private.Call(form, "flowLayoutPanel_ComponentsButtons_DragDrop", strip, new DragEventArgs(new DataObject(ComponentTabs[0]), 0, drop.X, drop.Y, DragDropEffects.All, DragDropEffects.Move));
+                    Assert.Equal(new[] { "Changes have been saved." }, boxes.Texts);
+                }
+                Assert.Equal(2, TestDb.Scalar<int>("SELECT Courant FROM ComponentTable WHERE ComponentID = @belt", new { belt }));
             }
             finally
             {
+                TestDb.Execute("DELETE FROM PointTable WHERE ComponentID = @belt; DELETE FROM ComponentTable WHERE ComponentID = @belt", new { belt });
                 TestDb.Execute("UPDATE ComponentTable SET VisibleInReport = 1, Courant = CASE ComponentID WHEN @fan THEN 1 ELSE 0 END WHERE MachineID = @id",
                     new { fan = TestDb.FanComponent, id = TestDb.CoolingFan });
             }

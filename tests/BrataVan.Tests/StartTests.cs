@@ -37,7 +37,8 @@ namespace BrataVan.Tests
 
         /// <summary>
         /// Runs the program from a copy of its folder changed by prepare, presses Enter on each
-        /// message it shows, and returns its exit code (-1 if it is still running after a minute).
+        /// message it shows, and returns its exit code (-1 if it is still running after a minute, -2
+        /// if it ended on an unhandled exception).
         /// </summary>
         private static int RunProgram(Action<string> prepare)
         {
@@ -52,10 +53,11 @@ namespace BrataVan.Tests
                 File.WriteAllLines(Path.Combine(dir, "database.txt"), lines);
                 prepare(dir);
 
-                var start = new ProcessStartInfo("mono", "BrataVan.exe") { WorkingDirectory = dir, UseShellExecute = false };
+                var start = new ProcessStartInfo("mono", "BrataVan.exe") { WorkingDirectory = dir, UseShellExecute = false, RedirectStandardError = true };
                 start.EnvironmentVariables["MONO_IOMAP"] = "all";
                 using (var program = Process.Start(start))
                 {
+                    var errors = program.StandardError.ReadToEndAsync();
                     for (int i = 0; i < 60 && !program.WaitForExit(1000); i++)
                         Process.Start("xdotool", "key Return").WaitForExit();
                     if (!program.HasExited)
@@ -63,7 +65,7 @@ namespace BrataVan.Tests
                         program.Kill();
                         return -1;
                     }
-                    return program.ExitCode;
+                    return errors.Result.Contains("Unhandled Exception") ? -2 : program.ExitCode;
                 }
             }
             finally
@@ -85,6 +87,7 @@ namespace BrataVan.Tests
             Assert.Equal(1, RunProgram(dir => File.Delete(Path.Combine(dir, "database.txt"))));
             Assert.Equal(1, RunProgram(dir => File.Delete(Path.Combine(dir, "Settings.json"))));
             Assert.Equal(1, RunProgram(dir => SetLine(dir, 1, " ")));
+            Assert.Equal(1, RunProgram(dir => File.WriteAllLines(Path.Combine(dir, "database.txt"), new[] { "", " " })));
             Assert.Equal(1, RunProgram(dir => SetLine(dir, 9, TestDb.ConnectionString.Replace("BrataVanTest", "NoSuchDatabase"))));
             Assert.Equal(1, RunProgram(dir => SetLine(dir, 9, TestDb.ConnectionString.Replace("BrataVanTest", "BrataVanEmpty"))));
         }

@@ -364,7 +364,7 @@ namespace BrataVan.DataAccess
         {
             using (IDbConnection connection = new SqlConnection(DBName.connectionString))
             {
-                List<Measurement> Measures = connection.Query<Measurement>($"SELECT * FROM MeasureTable WHERE MachineID = '{MachineID}' AND CAST(MeasDate as date) = CAST('{Date.ToString()}' as date)").ToList();
+                List<Measurement> Measures = connection.Query<Measurement>($"SELECT * FROM MeasureTable WHERE MachineID = '{MachineID}' AND CAST(MeasDate as date) = CAST(@Date as date)", new { Date = Date }).ToList();
 
                 return Measures;
             }
@@ -697,7 +697,7 @@ namespace BrataVan.DataAccess
         {
             using (IDbConnection connection = new SqlConnection(DBName.connectionString))
             {
-                List<Component> Components = connection.Query<Component>($"SELECT * FROM Component WHERE MachineID = '{MachineID}' ORDER BY Date DESC").ToList();
+                List<Component> Components = connection.Query<Component>($"SELECT * FROM ComponentTable WHERE MachineID = '{MachineID}' ORDER BY Date DESC").ToList();
                 return Components;
             }
         }
@@ -899,7 +899,7 @@ namespace BrataVan.DataAccess
                     // If no measurement exists for that day, ExecuteScalar returns null and the
                     // cast throws. The empty catch then leaves this grade at -1. With several rows
                     // on the same day, only the first row's grade is read.
-                    PEAK = (int)connection.ExecuteScalar(sqlPEAK, new { MachineID = MachineID, Dir = Dir, PointNumber = PointNumber, MeasureDate = MeasDate.ToShortDateString() });
+                    PEAK = (int)connection.ExecuteScalar(sqlPEAK, new { MachineID = MachineID, Dir = Dir, PointNumber = PointNumber, MeasureDate = MeasDate });
                 }
                 catch (Exception ex)
                 {
@@ -908,7 +908,7 @@ namespace BrataVan.DataAccess
                 string sqlRMS = "SELECT	CASE   \n				WHEN RMS < PrAlRMS THEN 1  \n				WHEN RMS < AlRMS THEN 2  \n				WHEN RMS < DgRMS THEN 3\n				ELSE 4\n				END AS RMS_STATUS FROM 		\n				(SELECT RMS, PrAlRMS, AlRMS, DgRMS, MeasDate FROM MeasureTable LEFT JOIN OAAlarmsTable \n				ON MeasureTable.MachineID = OAAlarmsTable.MachineID AND MeasureTable.PointNumber = OAAlarmsTable.PointNumber AND MeasureTable.Dir = OAAlarmsTable.Dir\n				WHERE MeasureTable.MachineID = @MachineID AND MeasureTable.Dir = @Dir AND MeasureTable.PointNumber = @PointNumber AND CAST(MeasDate AS DATE) = CAST(@MeasureDate AS DATE)) \n				AS RMS_TABLE";
                 try
                 {
-                    RMS = (int)connection.ExecuteScalar(sqlRMS, new { MachineID = MachineID, Dir = Dir, PointNumber = PointNumber, MeasureDate = MeasDate.ToShortDateString() });
+                    RMS = (int)connection.ExecuteScalar(sqlRMS, new { MachineID = MachineID, Dir = Dir, PointNumber = PointNumber, MeasureDate = MeasDate });
                 }
                 catch (Exception ex)
                 {
@@ -918,7 +918,7 @@ namespace BrataVan.DataAccess
                 string sqlKU = "SELECT	CASE   \n				WHEN KU < PrAlKU THEN 1  \n				WHEN KU < AlKU THEN 2  \n				WHEN KU < DgKU THEN 3\n				ELSE 4\n				END AS KU_STATUS FROM 		\n				(SELECT KU, PrAlKU, AlKU, DgKU, MeasDate FROM MeasureTable LEFT JOIN OAAlarmsTable \n				ON MeasureTable.MachineID = OAAlarmsTable.MachineID AND MeasureTable.PointNumber = OAAlarmsTable.PointNumber AND MeasureTable.Dir = OAAlarmsTable.Dir\n				WHERE MeasureTable.MachineID = @MachineID AND MeasureTable.Dir = @Dir AND MeasureTable.PointNumber = @PointNumber AND CAST(MeasDate AS DATE) = CAST(@MeasureDate AS DATE)) \n				AS KU_TABLE";
                 try
                 {
-                    KU = (int)connection.ExecuteScalar(sqlKU, new { MachineID = MachineID, Dir = Dir, PointNumber = PointNumber, MeasureDate = MeasDate.ToShortDateString() });
+                    KU = (int)connection.ExecuteScalar(sqlKU, new { MachineID = MachineID, Dir = Dir, PointNumber = PointNumber, MeasureDate = MeasDate });
                 }
                 catch (Exception ex)
                 {
@@ -928,7 +928,7 @@ namespace BrataVan.DataAccess
                 string sqlOVELO = "SELECT	CASE   \n				WHEN OVELO < PrAlOVELO THEN 1  \n				WHEN OVELO < AlOVELO THEN 2  \n				WHEN OVELO < DgOVELO THEN 3\n				ELSE 4\n				END AS OVELO_STATUS FROM 		\n				(SELECT OVELO, PrAlOVELO, AlOVELO, DgOVELO, MeasDate FROM MeasureTable LEFT JOIN OAAlarmsTable \n				ON MeasureTable.MachineID = OAAlarmsTable.MachineID AND MeasureTable.PointNumber = OAAlarmsTable.PointNumber AND MeasureTable.Dir = OAAlarmsTable.Dir\n				WHERE MeasureTable.MachineID = @MachineID AND MeasureTable.Dir = @Dir AND MeasureTable.PointNumber = @PointNumber AND CAST(MeasDate AS DATE) = CAST(@MeasureDate AS DATE)) \n				AS OVELO_TABLE";
                 try
                 {
-                    OVELO = (int)connection.ExecuteScalar(sqlOVELO, new { MachineID = MachineID, Dir = Dir, PointNumber = PointNumber, MeasureDate = MeasDate.ToShortDateString() });
+                    OVELO = (int)connection.ExecuteScalar(sqlOVELO, new { MachineID = MachineID, Dir = Dir, PointNumber = PointNumber, MeasureDate = MeasDate });
                 }
                 catch (Exception ex)
                 {
@@ -938,7 +938,7 @@ namespace BrataVan.DataAccess
                 string sqlCF = "SELECT	CASE   \n				WHEN CF < PrAlCF THEN 1  \n				WHEN CF < AlCF THEN 2  \n				WHEN CF < DgCF THEN 3\n				ELSE 4\n				END AS CF_STATUS FROM 		\n				(SELECT CF, PrAlCF, AlCF, DgCF, MeasDate FROM MeasureTable LEFT JOIN OAAlarmsTable \n				ON MeasureTable.MachineID = OAAlarmsTable.MachineID AND MeasureTable.PointNumber = OAAlarmsTable.PointNumber AND MeasureTable.Dir = OAAlarmsTable.Dir\n				WHERE MeasureTable.MachineID = @MachineID AND MeasureTable.Dir = @Dir AND MeasureTable.PointNumber = @PointNumber AND CAST(MeasDate AS DATE) = CAST(@MeasureDate AS DATE)) \n				AS CF_TABLE";
                 try
                 {
-                    CF = (int)connection.ExecuteScalar(sqlCF, new { MachineID = MachineID, Dir = Dir, PointNumber = PointNumber, MeasureDate = MeasDate.ToShortDateString() });
+                    CF = (int)connection.ExecuteScalar(sqlCF, new { MachineID = MachineID, Dir = Dir, PointNumber = PointNumber, MeasureDate = MeasDate });
                 }
                 catch (Exception ex)
                 {
@@ -949,7 +949,7 @@ namespace BrataVan.DataAccess
                 string sqlB1 = "SELECT	CASE   \n				WHEN B1 < PrAlB1 THEN 1  \n				WHEN B1 < AlB1 THEN 2  \n				WHEN B1 < DgB1 THEN 3\n				ELSE 4\n				END AS B1_STATUS FROM 		\n				(SELECT B1, PrAlB1, AlB1, DgB1, MeasDate FROM MeasureTable LEFT JOIN OAAlarmsTable \n				ON MeasureTable.MachineID = OAAlarmsTable.MachineID AND MeasureTable.PointNumber = OAAlarmsTable.PointNumber AND MeasureTable.Dir = OAAlarmsTable.Dir\n				WHERE MeasureTable.MachineID = @MachineID AND MeasureTable.Dir = @Dir AND MeasureTable.PointNumber = @PointNumber AND CAST(MeasDate AS DATE) = CAST(@MeasureDate AS DATE)) \n				AS B1_TABLE";
                 try
                 {
-                    B1 = (int)connection.ExecuteScalar(sqlB1, new { MachineID = MachineID, Dir = Dir, PointNumber = PointNumber, MeasureDate = MeasDate.ToShortDateString() });
+                    B1 = (int)connection.ExecuteScalar(sqlB1, new { MachineID = MachineID, Dir = Dir, PointNumber = PointNumber, MeasureDate = MeasDate });
                 }
                 catch (Exception ex)
                 {
@@ -959,7 +959,7 @@ namespace BrataVan.DataAccess
                 string sqlB2 = "SELECT	CASE   \n				WHEN B2 < PrAlB2 THEN 1  \n				WHEN B2 < AlB2 THEN 2  \n				WHEN B2 < DgB2 THEN 3\n				ELSE 4\n				END AS B2_STATUS FROM 		\n				(SELECT B2, PrAlB2, AlB2, DgB2, MeasDate FROM MeasureTable LEFT JOIN OAAlarmsTable \n				ON MeasureTable.MachineID = OAAlarmsTable.MachineID AND MeasureTable.PointNumber = OAAlarmsTable.PointNumber AND MeasureTable.Dir = OAAlarmsTable.Dir\n				WHERE MeasureTable.MachineID = @MachineID AND MeasureTable.Dir = @Dir AND MeasureTable.PointNumber = @PointNumber AND CAST(MeasDate AS DATE) = CAST(@MeasureDate AS DATE)) \n				AS B2_TABLE";
                 try
                 {
-                    B2 = (int)connection.ExecuteScalar(sqlB2, new { MachineID = MachineID, Dir = Dir, PointNumber = PointNumber, MeasureDate = MeasDate.ToShortDateString() });
+                    B2 = (int)connection.ExecuteScalar(sqlB2, new { MachineID = MachineID, Dir = Dir, PointNumber = PointNumber, MeasureDate = MeasDate });
                 }
                 catch (Exception ex)
                 {
@@ -969,7 +969,7 @@ namespace BrataVan.DataAccess
                 string sqlB3 = "SELECT	CASE   \n				WHEN B3 < PrAlB3 THEN 1  \n				WHEN B3 < AlB3 THEN 2  \n				WHEN B3 < DgB3 THEN 3\n				ELSE 4\n				END AS B3_STATUS FROM 		\n				(SELECT B3, PrAlB3, AlB3, DgB3, MeasDate FROM MeasureTable LEFT JOIN OAAlarmsTable \n				ON MeasureTable.MachineID = OAAlarmsTable.MachineID AND MeasureTable.PointNumber = OAAlarmsTable.PointNumber AND MeasureTable.Dir = OAAlarmsTable.Dir\n				WHERE MeasureTable.MachineID = @MachineID AND MeasureTable.Dir = @Dir AND MeasureTable.PointNumber = @PointNumber AND CAST(MeasDate AS DATE) = CAST(@MeasureDate AS DATE)) \n				AS B3_TABLE";
                 try
                 {
-                    B3 = (int)connection.ExecuteScalar(sqlB3, new { MachineID = MachineID, Dir = Dir, PointNumber = PointNumber, MeasureDate = MeasDate.ToShortDateString() });
+                    B3 = (int)connection.ExecuteScalar(sqlB3, new { MachineID = MachineID, Dir = Dir, PointNumber = PointNumber, MeasureDate = MeasDate });
                 }
                 catch (Exception ex)
                 {
@@ -979,7 +979,7 @@ namespace BrataVan.DataAccess
                 string sqlB4 = "SELECT	CASE   \n				WHEN B4 < PrAlB4 THEN 1  \n				WHEN B4 < AlB4 THEN 2  \n				WHEN B4 < DgB4 THEN 3\n				ELSE 4\n				END AS B4_STATUS FROM 		\n				(SELECT B4, PrAlB4, AlB4, DgB4, MeasDate FROM MeasureTable LEFT JOIN OAAlarmsTable \n				ON MeasureTable.MachineID = OAAlarmsTable.MachineID AND MeasureTable.PointNumber = OAAlarmsTable.PointNumber AND MeasureTable.Dir = OAAlarmsTable.Dir\n				WHERE MeasureTable.MachineID = @MachineID AND MeasureTable.Dir = @Dir AND MeasureTable.PointNumber = @PointNumber AND CAST(MeasDate AS DATE) = CAST(@MeasureDate AS DATE)) \n				AS B4_TABLE";
                 try
                 {
-                    B4 = (int)connection.ExecuteScalar(sqlB4, new { MachineID = MachineID, Dir = Dir, PointNumber = PointNumber, MeasureDate = MeasDate.ToShortDateString() });
+                    B4 = (int)connection.ExecuteScalar(sqlB4, new { MachineID = MachineID, Dir = Dir, PointNumber = PointNumber, MeasureDate = MeasDate });
                 }
                 catch (Exception ex)
                 {
@@ -989,7 +989,7 @@ namespace BrataVan.DataAccess
                 string sqlB5 = "SELECT	CASE   \n				WHEN B5 < PrAlB5 THEN 1  \n				WHEN B5 < AlB5 THEN 2  \n				WHEN B5 < DgB5 THEN 3\n				ELSE 4\n				END AS B5_STATUS FROM 		\n				(SELECT B5, PrAlB5, AlB5, DgB5, MeasDate FROM MeasureTable LEFT JOIN OAAlarmsTable \n				ON MeasureTable.MachineID = OAAlarmsTable.MachineID AND MeasureTable.PointNumber = OAAlarmsTable.PointNumber AND MeasureTable.Dir = OAAlarmsTable.Dir\n				WHERE MeasureTable.MachineID = @MachineID AND MeasureTable.Dir = @Dir AND MeasureTable.PointNumber = @PointNumber AND CAST(MeasDate AS DATE) = CAST(@MeasureDate AS DATE)) \n				AS B5_TABLE";
                 try
                 {
-                    B5 = (int)connection.ExecuteScalar(sqlB5, new { MachineID = MachineID, Dir = Dir, PointNumber = PointNumber, MeasureDate = MeasDate.ToShortDateString() });
+                    B5 = (int)connection.ExecuteScalar(sqlB5, new { MachineID = MachineID, Dir = Dir, PointNumber = PointNumber, MeasureDate = MeasDate });
                 }
                 catch (Exception ex)
                 {
@@ -999,7 +999,7 @@ namespace BrataVan.DataAccess
                 string sqlB6 = "SELECT	CASE   \n				WHEN B6 < PrAlB6 THEN 1  \n				WHEN B6 < AlB6 THEN 2  \n				WHEN B6 < DgB6 THEN 3\n				ELSE 4\n				END AS B6_STATUS FROM 		\n				(SELECT B6, PrAlB6, AlB6, DgB6, MeasDate FROM MeasureTable LEFT JOIN OAAlarmsTable \n				ON MeasureTable.MachineID = OAAlarmsTable.MachineID AND MeasureTable.PointNumber = OAAlarmsTable.PointNumber AND MeasureTable.Dir = OAAlarmsTable.Dir\n				WHERE MeasureTable.MachineID = @MachineID AND MeasureTable.Dir = @Dir AND MeasureTable.PointNumber = @PointNumber AND CAST(MeasDate AS DATE) = CAST(@MeasureDate AS DATE)) \n				AS B6_TABLE";
                 try
                 {
-                    B6 = (int)connection.ExecuteScalar(sqlB6, new { MachineID = MachineID, Dir = Dir, PointNumber = PointNumber, MeasureDate = MeasDate.ToShortDateString() });
+                    B6 = (int)connection.ExecuteScalar(sqlB6, new { MachineID = MachineID, Dir = Dir, PointNumber = PointNumber, MeasureDate = MeasDate });
                 }
                 catch (Exception ex)
                 {
@@ -1101,11 +1101,14 @@ namespace BrataVan.DataAccess
             int count = 0;
             foreach (Machine machine in Machines)
             {
-                string DepName = GetDepFromMachine(machine.MachineID).DepName;
+                string PlantName = GetPlantFromMachine(machine.MachineID).PlantName;
+                string SiteName = GetSiteFromMachine(machine.MachineID).SiteName;
                 using (IDbConnection connection = new SqlConnection(DBName.connectionString))
                 {
-                    List<Measurement> temp = connection.Query<Measurement>("INSERT INTO RouteTable (RouteID, RouteName, MachineID, MachineID, DepName, PlantName, SiteName), VALUES (@RouteID, @RouteName, @MachineID, @MachineID, @DepName, @PlantName, @SiteName)",
-                        new { RouteID = Guid.NewGuid(), RouteName = RouteName, MachineID = machine.MachineID, DepName = machine.DepName, PlantName = DepName, SiteName = count.ToString() }).ToList();
+                    // The machines keep their list order as the route's Position. RouteTable holds
+                    // no department name: the machine list reads DepName unqualified beside it.
+                    List<Measurement> temp = connection.Query<Measurement>("INSERT INTO RouteTable (RouteID, RouteName, MachineID, PlantName, SiteName, Position) VALUES (@RouteID, @RouteName, @MachineID, @PlantName, @SiteName, @Position)",
+                        new { RouteID = Guid.NewGuid(), RouteName = RouteName, MachineID = machine.MachineID, PlantName = PlantName, SiteName = SiteName, Position = count }).ToList();
                 }
                 count++;
             }
@@ -1133,9 +1136,9 @@ namespace BrataVan.DataAccess
                 FrecM1 = FrecMesh * Points[i].Z1;
                 FrecM2 = FrecMesh * Points[i].Z2;
                 // Both pulley values are computed for every point before the branch. A point whose
-                // L is 0 throws a DivideByZeroException even if it has no pulley.
-                FrecPuly1 = FrecMesh * (decimal)Math.PI * Points[i].Z1 / Points[i].L;
-                FrecPuly2 = FrecMesh * (decimal)Math.PI * Points[i].Z2 / Points[i].L;
+                // L is 0 has no pulley length, and its pulley values are 0.
+                FrecPuly1 = Points[i].L == 0 ? 0 : FrecMesh * (decimal)Math.PI * Points[i].Z1 / Points[i].L;
+                FrecPuly2 = Points[i].L == 0 ? 0 : FrecMesh * (decimal)Math.PI * Points[i].Z2 / Points[i].L;
 
 
                 if (Points[i].Gears1 == 1)
@@ -1466,7 +1469,7 @@ namespace BrataVan.DataAccess
                     Point point = GetPointByID(measure.PointID);
                     using (IDbConnection connection = new SqlConnection(DBName.connectionString))
                     {
-                        connection.Execute($"UPDATE MeasureTable SET Speed = {Speed * point.SpeedRatio} WHERE MeasureID = '{measure.MeasureID}';");
+                        connection.Execute($"UPDATE MeasureTable SET Speed = @Speed WHERE MeasureID = '{measure.MeasureID}';", new { Speed = Speed * point.SpeedRatio });
                     }
                 }
             }
@@ -1854,7 +1857,7 @@ namespace BrataVan.DataAccess
         {
             using (IDbConnection connection = new SqlConnection(DBName.connectionString))
             {
-                connection.Execute("DELETE FROM SiteTable WHERE PlantName = @PlantName;", new { PlantName = plantName });
+                connection.Execute("DELETE FROM PlantTable WHERE PlantName = @PlantName;", new { PlantName = plantName });
             }
         }
 
@@ -1862,7 +1865,7 @@ namespace BrataVan.DataAccess
         {
             using (IDbConnection connection = new SqlConnection(DBName.connectionString))
             {
-                connection.Execute($"DELETE FROM SiteTable WHERE MachineID = ' {MachineID} ';");
+                connection.Execute("DELETE FROM MachineTable WHERE MachineID = @MachineID;", new { MachineID = MachineID });
             }
         }
 
@@ -1870,8 +1873,8 @@ namespace BrataVan.DataAccess
         {
             using (IDbConnection connection = new SqlConnection(DBName.connectionString))
             {
-                connection.Execute("DELETE FROM MeasureTable WHERE MeasureID = ' " + measurementID.ToString() + " ';");
-                connection.Execute("DELETE FROM SpectrumTable WHERE MeasureID = ' " + measurementID.ToString() + " ';");
+                connection.Execute("DELETE FROM MeasureTable WHERE MeasureID = @MeasureID;", new { MeasureID = measurementID });
+                connection.Execute("DELETE FROM SpectrumTable WHERE MeasureID = @MeasureID;", new { MeasureID = measurementID });
             }
         }
 
