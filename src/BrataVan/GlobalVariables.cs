@@ -63,7 +63,6 @@ namespace BrataVan
 
             var ProcessDirectory = new DirectoryInfo(Application.StartupPath);
             FileInfo file1 = new FileInfo(ProcessDirectory.FullName + "\\database.txt");
-            FileInfo file2 = new FileInfo(ProcessDirectory.FullName + "\\databaseservername.txt");
             FileInfo file3 = new FileInfo(ProcessDirectory.FullName + "\\Settings.json");
 
             // A database.txt missing beside the program is looked for in the parent folder.
@@ -147,7 +146,7 @@ namespace BrataVan
                 // A non-blank seventh line must parse as a Guid, otherwise FormatException escapes
                 // this method.
                 if (lines.Length > 6 && !string.IsNullOrWhiteSpace(lines[6]))
-                    DatabaseTXTFileContent.Line_6_MACHINE = new Guid(lines[6].ToString());
+                    DatabaseTXTFileContent.Line_6_MACHINE = new Guid(lines[6]);
 
                 if (lines.Length > 7 && !string.IsNullOrWhiteSpace(lines[7]))
                     DatabaseTXTFileContent.Line_7_POINT = lines[7];

@@ -43,8 +43,7 @@ namespace BrataVan
             cbxPointsMachine.DataSource = da.GetPointBycomponent(ComponentID).Select(p => p.PointName).ToList();
             
 
-            System.Data.DataSet ds = new System.Data.DataSet();
-            ds = da.GetDataModalAttachment();
+            DataSet ds = da.GetDataModalAttachment();
 
             // The first table of the data set feeds Type and the second TypeDetails, so the query
             // must return at least two tables in that order.

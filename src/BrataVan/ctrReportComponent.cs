@@ -471,9 +471,7 @@ namespace BrataVan
             {
                 //let's first write the bytes to a memory stream
                 MemoryStream mStream = new MemoryStream();
-
-                byte[] pData = blob;
-                mStream.Write(pData, 0, System.Convert.ToInt32(pData.Length));
+                mStream.Write(blob, 0, blob.Length);
                 //put the memory stream in a bitmap object
                 bitmap = new Bitmap(mStream, false);
                 //clean up resources
@@ -816,8 +814,6 @@ namespace BrataVan
             Image newImage = null;
             string fileName = "";
 
-            List<string> atts = new List<string>();
-
             if (option == "AddPictureMenuItemFromClipBoard")
             {
                 if (Clipboard.ContainsImage())
@@ -850,15 +846,15 @@ namespace BrataVan
                 // file has no extension.
                 string extension = Path.GetExtension(fileName);
 
-                if (!Directory.Exists(Application.StartupPath.ToString() + @"\Pictures"))
+                if (!Directory.Exists(Application.StartupPath + @"\Pictures"))
                 {
-                    Directory.CreateDirectory(Application.StartupPath.ToString() + @"\Pictures");
+                    Directory.CreateDirectory(Application.StartupPath + @"\Pictures");
                 }
                 Guid newReportComponentAttachmentID = Guid.NewGuid();
 
                 // File name: machine id, component id and the new attachment id joined by "-" in a
                 // Pictures folder under the start-up path. The new Guid keeps names unique.
-                var root = Path.Combine(Application.StartupPath.ToString(), "Pictures",
+                var root = Path.Combine(Application.StartupPath, "Pictures",
                                 selectedComp.MachineID.ToString() + "-" + selectedComp.ComponentID.ToString() + "-"
                                 + newReportComponentAttachmentID.ToString() + extension);
                 if (newImage != null)
@@ -879,8 +875,6 @@ namespace BrataVan
                     pBox.BackgroundImage = Image.FromFile(root);
                 }
 
-
-                ImageConverter ic = new ImageConverter();
 
                 byte[] finalOriginal;
                 using (MemoryStream ms = new MemoryStream())

@@ -151,7 +151,7 @@ namespace BrataVan
             dgMachineLists.EndEdit();
             foreach (DataGridViewRow dr in dgMachineLists.Rows)
             {
-                DataGridViewCheckBoxCell chk = (DataGridViewCheckBoxCell)dr.Cells["AddToReport"] as DataGridViewCheckBoxCell;
+                DataGridViewCheckBoxCell chk = (DataGridViewCheckBoxCell)dr.Cells["AddToReport"];
                 chk.Value = headerCheckBox.Checked;
                 _FullMachineList.Select("MachineName = '" + dr.Cells["MachineName"].Value?.ToString()?.Replace("'", "''") + "'")[0]["AddToReport"] = headerCheckBox.Checked;
             }
@@ -593,7 +593,6 @@ namespace BrataVan
             dataTable.Columns.Add("ID", typeof(Guid));
             dataTable.Columns.Add("S", typeof(int));
             dataTable.Columns.Add("Rating", typeof(int));
-            int count = 0;
             int _riskMachineColor = 0;
             int _riskRatingColor = 0;
             foreach (Report rep in reports)
@@ -656,7 +655,6 @@ namespace BrataVan
 
             foreach (DataGridViewRow dataGridViewRow in dgReports.Rows)
             {
-                count++;
                 // Cells[2] holds the machine status code and colours the date cell. Cells[3] holds
                 // the rating code.
                 switch ((int)dataGridViewRow.Cells[2].Value)
@@ -758,11 +756,11 @@ namespace BrataVan
                 {
                     ColumnCount = 2,
                     ColumnStyles = {
-                        new ColumnStyle(SizeType.Percent,(float)(15)),
-                        new ColumnStyle(SizeType.Percent,(float)(85))},
+                        new ColumnStyle(SizeType.Percent, 15f),
+                        new ColumnStyle(SizeType.Percent, 85f)},
                     RowCount = 1,
                     RowStyles = {
-                        new RowStyle(SizeType.Percent,(float)(100))
+                        new RowStyle(SizeType.Percent, 100f)
                     },
                     Size = new Size(lblMachineTitle.Width, lblMachineTitle.Height),
                     Margin = new Padding(0, 3, 15, 0),
@@ -932,8 +930,7 @@ namespace BrataVan
             else
             {
                 draggedContainer = (TableLayoutPanel)e.Data.GetData(typeof(TableLayoutPanel));
-                Panel panelContainer = (Panel)draggedContainer.Parent;
-                destinationControl = panelContainer;
+                destinationControl = (Panel)draggedContainer.Parent;
             }
             // Gets the mouse position and set its new Index in the control
             // Then gets the Control of the new position 
@@ -1183,11 +1180,11 @@ namespace BrataVan
                 try
                 {
                     string extension = Path.GetExtension(openFileDialog1.FileName);
-                    if (!Directory.Exists(Application.StartupPath.ToString() + "\\Pictures"))
+                    if (!Directory.Exists(Application.StartupPath + "\\Pictures"))
                     {
-                        Directory.CreateDirectory(Application.StartupPath.ToString() + "\\Pictures");
+                        Directory.CreateDirectory(Application.StartupPath + "\\Pictures");
                     }
-                    string newFileName = Path.Combine(Application.StartupPath.ToString(), "Pictures", selectedMachine.MachineID.ToString() + extension);
+                    string newFileName = Path.Combine(Application.StartupPath, "Pictures", selectedMachine.MachineID.ToString() + extension);
                     Bitmap bmp = new Bitmap(selectedFileName);
                     bmp.Save(newFileName);
                     bmp.Dispose();
@@ -1319,18 +1316,13 @@ namespace BrataVan
         /// </summary>
         private void child_OnChildThemeChanged(object sender, EventArgs e)
         {
-            string[] strings = new string[1]
-            {
-                     (string) sender
-            };
-            GlobalVariables.Theme = strings[0];
-            this.SeletedTheme(strings[0]);
+            GlobalVariables.Theme = (string)sender;
+            this.SeletedTheme(GlobalVariables.Theme);
             this.ChangeTheme();
         }
         private void OnChildMachineTreeSortingChanged(object sender, EventArgs e)
         {
-            string[] strings = new string[1] { (string)sender };
-            GlobalVariables.SortMachineTree = strings[0];
+            GlobalVariables.SortMachineTree = (string)sender;
             this.UpdatesortMachineNumber();
             this.GetMachineListAndLoad();
             // After re-sorting from the generator window, the sort direction is reset to
@@ -1861,7 +1853,7 @@ namespace BrataVan
             // Char 8 is Backspace.
             if (!(Char.IsNumber(e.KeyChar)) && !(e.KeyChar == (char)8))
             {
-                e.Handled = true; ;
+                e.Handled = true;
             }
         }
 
@@ -1911,7 +1903,7 @@ namespace BrataVan
                             dr["MachineName"] = dataRow["MachineName"].ToString();
                             dr["MachineID"] = dataRow["MachineID"].ToString();
                             dr["StatusNumber"] = dataRow["StatusNumber"].ToString();
-                            dr["InstallationDate"] = dataRow["InstallationDate"]; ;
+                            dr["InstallationDate"] = dataRow["InstallationDate"];
                             dr["AddToReport"] = dataRow["AddToReport"];
                             filterDatatable.Rows.Add(dr);
                         }
@@ -2021,20 +2013,16 @@ namespace BrataVan
                     switch (con.GetType().FullName)
                     {
                         case "System.Windows.Forms.Panel":
-                            Panel panelcon = (Panel)con;
-                                panelcon.BackColor = BetavibColors.SecondaryWindowsforsections;
+                            con.BackColor = BetavibColors.SecondaryWindowsforsections;
                             break;
                         case "System.Windows.Forms.FlowLayoutPanel":
-                            FlowLayoutPanel flcon = (FlowLayoutPanel)con;
-                            flcon.BackColor = BetavibColors.SecondaryWindowsforsections;
+                            con.BackColor = BetavibColors.SecondaryWindowsforsections;
                             break;
                         case "BrataVan.ctrReportComponent":
-                            ctrReportComponent cRepcon = (ctrReportComponent)con;
-                            cRepcon.BackColor = BetavibColors.SecondaryWindowsforsections;
+                            con.BackColor = BetavibColors.SecondaryWindowsforsections;
                             break;
                         case "System.Windows.Forms.TableLayoutPanel":
-                            TableLayoutPanel tLayoutcon = (TableLayoutPanel)con;
-                            tLayoutcon.BackColor = BetavibColors.SecondaryWindowsforsections;
+                            con.BackColor = BetavibColors.SecondaryWindowsforsections;
                             break;
                         default:
                             break;
@@ -2056,24 +2044,19 @@ namespace BrataVan
                 switch (control.GetType().FullName)
                 {
                     case "DevComponents.DotNetBar.LabelX":
-                        DevComponents.DotNetBar.LabelX lab = (DevComponents.DotNetBar.LabelX)control;
-                        lab.ForeColor = BetavibColors.TextColor;
+                        control.ForeColor = BetavibColors.TextColor;
                         break;
                     case "System.Windows.Forms.Label":
-                        System.Windows.Forms.Label lab1 = (System.Windows.Forms.Label)control;
-                        lab1.ForeColor = BetavibColors.TextColor;
+                        control.ForeColor = BetavibColors.TextColor;
                         break;
                     case "System.Windows.Forms.Panel":
-                        Panel panelin = (Panel)control;
-                            panelin.BackColor = BetavibColors.SecondaryWindowsforsections;
+                        control.BackColor = BetavibColors.SecondaryWindowsforsections;
                         break;
                     case "System.Windows.Forms.Button":
-                        Button but = (Button)control;
-                        but.ForeColor = BetavibColors.TextColor;
+                        control.ForeColor = BetavibColors.TextColor;
                         break;
                     case "System.Windows.Forms.PictureBox":
-                        PictureBox pic = (PictureBox)control;
-                            pic.BackColor = BetavibColors.SecondaryWindowsforsections;
+                        control.BackColor = BetavibColors.SecondaryWindowsforsections;
                         break;
                     default:
                         break;

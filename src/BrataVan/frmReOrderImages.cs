@@ -215,8 +215,7 @@ namespace BrataVan
             else
             {
                 objectBeingDragged = (TableLayoutPanel)e.Data.GetData(typeof(TableLayoutPanel));
-                FlowLayoutPanel lay = (FlowLayoutPanel)objectBeingDragged.Parent.Parent;
-                panel = lay;
+                panel = (FlowLayoutPanel)objectBeingDragged.Parent.Parent;
             }
             // Drop coordinates arrive in screen coordinates and must be converted to the panel's
             // client area before hit-testing.

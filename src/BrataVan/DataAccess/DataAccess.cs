@@ -95,15 +95,13 @@ namespace BrataVan.DataAccess
         }
 
         /// <summary>
-        /// The new Department is replaced by the query result at once. QueryFirst throws rather
-        /// than returning it when nothing matches.
+        /// QueryFirst throws when no department matches.
         /// </summary>
         public Department GetDepFromMachine(Guid MachineID)
         {
             using (IDbConnection connection = new SqlConnection(DBName.connectionString))
             {
-                Department Deps = new Department();
-                Deps = connection.QueryFirst<Department>($"SELECT * FROM DepTable WHERE DepName = " +
+                Department Deps = connection.QueryFirst<Department>($"SELECT * FROM DepTable WHERE DepName = " +
                                                           $"(SELECT DepName FROM MachineTable WHERE MachineID = '{MachineID}')");
 
                 return Deps;
@@ -1092,7 +1090,7 @@ namespace BrataVan.DataAccess
         {
             using (IDbConnection connection = new SqlConnection(DBName.connectionString))
             {
-                List<Measurement> temp = connection.Query<Measurement>("INSERT INTO SiteTable (SiteID, SiteName) VALUES (@SiteID, @SiteName)", new { SiteID = siteID, SiteName = siteName }).ToList();
+                connection.Execute("INSERT INTO SiteTable (SiteID, SiteName) VALUES (@SiteID, @SiteName)", new { SiteID = siteID, SiteName = siteName });
             }
         }
 
@@ -1107,8 +1105,8 @@ namespace BrataVan.DataAccess
                 {
                     // The machines keep their list order as the route's Position. RouteTable holds
                     // no department name: the machine list reads DepName unqualified beside it.
-                    List<Measurement> temp = connection.Query<Measurement>("INSERT INTO RouteTable (RouteID, RouteName, MachineID, PlantName, SiteName, Position) VALUES (@RouteID, @RouteName, @MachineID, @PlantName, @SiteName, @Position)",
-                        new { RouteID = Guid.NewGuid(), RouteName = RouteName, MachineID = machine.MachineID, PlantName = PlantName, SiteName = SiteName, Position = count }).ToList();
+                    connection.Execute("INSERT INTO RouteTable (RouteID, RouteName, MachineID, PlantName, SiteName, Position) VALUES (@RouteID, @RouteName, @MachineID, @PlantName, @SiteName, @Position)",
+                        new { RouteID = Guid.NewGuid(), RouteName = RouteName, MachineID = machine.MachineID, PlantName = PlantName, SiteName = SiteName, Position = count });
                 }
                 count++;
             }
@@ -1147,7 +1145,7 @@ namespace BrataVan.DataAccess
                     {
                         using (IDbConnection connection = new SqlConnection(DBName.connectionString))
                         {
-                            int temp = connection.Execute("INSERT INTO KinematicTable (KinID, MachineID, F0, GMF1, PointID, Units) VALUES (@KinID, @MachineID, @F0, @GMF1, @PointID, @Units)",
+                            connection.Execute("INSERT INTO KinematicTable (KinID, MachineID, F0, GMF1, PointID, Units) VALUES (@KinID, @MachineID, @F0, @GMF1, @PointID, @Units)",
                                 new { KinID = Guid.NewGuid(), MachineID = MachineID, F0 = FrecMesh, GMF1 = FrecM1, PointID = Points[i].PointID, Units = unit });
                         }
                     }
@@ -1158,7 +1156,7 @@ namespace BrataVan.DataAccess
                             // Bearing factors are multiples of shaft speed, so each is scaled by
                             // this point's shaft frequency. For example, a BPFO1 factor of 3.5 at
                             // 50 gives 175.
-                            int temp = connection.Execute("INSERT INTO KinematicTable (KinID, MachineID, F0, BPFO1, BPFI1, BSF1, FTF1, BPFO2, BPFI2, BSF2, FTF2, GMF1, Bear1, Bear2, PointID, Units) VALUES (@KinID, @MachineID, @F0, @BPFO1, @BPFI1, @BSF1, @FTF1, @BPFO2, @BPFI2, @BSF2, @FTF2, @GMF1, @Bear1, @Bear2, @PointID, @Units)",
+                            connection.Execute("INSERT INTO KinematicTable (KinID, MachineID, F0, BPFO1, BPFI1, BSF1, FTF1, BPFO2, BPFI2, BSF2, FTF2, GMF1, Bear1, Bear2, PointID, Units) VALUES (@KinID, @MachineID, @F0, @BPFO1, @BPFI1, @BSF1, @FTF1, @BPFO2, @BPFI2, @BSF2, @FTF2, @GMF1, @Bear1, @Bear2, @PointID, @Units)",
                                 new { KinID = Guid.NewGuid(), MachineID = MachineID, F0 = FrecMesh, BPFO1 = FrecMesh * bear.BPFO1, BPFI1 = FrecMesh * bear.BPFI1, BSF1 = FrecMesh * bear.BSF1, FTF1 = FrecMesh * bear.FTF1, BPFO2 = FrecMesh * bear.BPFO2, BPFI2 = FrecMesh * bear.BPFI2, BSF2 = FrecMesh * bear.BSF2, FTF2 = FrecMesh * bear.FTF2, GMF1 = FrecM1, Bear1 = bear.Bear1, Bear2 = bear.Bear2, PointID = Points[i].PointID, Units = unit });
                         }
                     }
@@ -1171,7 +1169,7 @@ namespace BrataVan.DataAccess
                         {
                             using (IDbConnection connection = new SqlConnection(DBName.connectionString))
                             {
-                                int temp = connection.Execute("INSERT INTO KinematicTable (KinID, MachineID, F0, GMF2, PointID, Units) VALUES (@KinID, @MachineID, @F0, @GMF2, @PointID, @Units)",
+                                connection.Execute("INSERT INTO KinematicTable (KinID, MachineID, F0, GMF2, PointID, Units) VALUES (@KinID, @MachineID, @F0, @GMF2, @PointID, @Units)",
                                     new { KinID = Guid.NewGuid(), MachineID = MachineID, F0 = FrecMesh, GMF2 = FrecM2, PointID = Points[i].PointID, Units = unit });
                             }
                         }
@@ -1179,7 +1177,7 @@ namespace BrataVan.DataAccess
                         {
                             using (IDbConnection connection = new SqlConnection(DBName.connectionString))
                             {
-                                int temp = connection.Execute("INSERT INTO KinematicTable (KinID, MachineID, F0, BPFO1, BPFI1, BSF1, FTF1, BPFO2, BPFI2, BSF2, FTF2, GMF2, Bear1, Bear2, PointID, Units) VALUES (@KinID, @MachineID, @F0, @BPFO1, @BPFI1, @BSF1, @FTF1, @BPFO2, @BPFI2, @BSF2, @FTF2, @GMF2, @Bear1, @Bear2, @PointID, @Units)",
+                                connection.Execute("INSERT INTO KinematicTable (KinID, MachineID, F0, BPFO1, BPFI1, BSF1, FTF1, BPFO2, BPFI2, BSF2, FTF2, GMF2, Bear1, Bear2, PointID, Units) VALUES (@KinID, @MachineID, @F0, @BPFO1, @BPFI1, @BSF1, @FTF1, @BPFO2, @BPFI2, @BSF2, @FTF2, @GMF2, @Bear1, @Bear2, @PointID, @Units)",
                                     new { KinID = Guid.NewGuid(), MachineID = MachineID, F0 = FrecMesh, BPFO1 = FrecMesh * bear.BPFO1, BPFI1 = FrecMesh * bear.BPFI1, BSF1 = FrecMesh * bear.BSF1, FTF1 = FrecMesh * bear.FTF1, BPFO2 = FrecMesh * bear.BPFO2, BPFI2 = FrecMesh * bear.BPFI2, BSF2 = FrecMesh * bear.BSF2, FTF2 = FrecMesh * bear.FTF2, GMF2 = FrecM2, Bear1 = bear.Bear1, Bear2 = bear.Bear2, PointID = Points[i].PointID, Units = unit });
                             }
                         }
@@ -1192,7 +1190,7 @@ namespace BrataVan.DataAccess
                             {
                                 using (IDbConnection connection = new SqlConnection(DBName.connectionString))
                                 {
-                                    int temp = connection.Execute("INSERT INTO KinematicTable (KinID, MachineID, F0, Fpc1, PointID, Units) VALUES (@KinID, @MachineID, @F0, @Fpc1, @PointID, @Units)",
+                                    connection.Execute("INSERT INTO KinematicTable (KinID, MachineID, F0, Fpc1, PointID, Units) VALUES (@KinID, @MachineID, @F0, @Fpc1, @PointID, @Units)",
                                         new { KinID = Guid.NewGuid(), MachineID = MachineID, F0 = FrecMesh, Fpc1 = FrecPuly1, PointID = Points[i].PointID, Units = unit });
                                 }
                             }
@@ -1200,7 +1198,7 @@ namespace BrataVan.DataAccess
                             {
                                 using (IDbConnection connection = new SqlConnection(DBName.connectionString))
                                 {
-                                    int temp = connection.Execute("INSERT INTO KinematicTable (KinID, MachineID, F0, BPFO1, BPFI1, BSF1, FTF1, BPFO2, BPFI2, BSF2, FTF2, Fpc1, Bear1, Bear2, PointID, Units) VALUES (@KinID, @MachineID, @F0, @BPFO1, @BPFI1, @BSF1, @FTF1, @BPFO2, @BPFI2, @BSF2, @FTF2, @Fpc1, @Bear1, @Bear2, @PointID, @Units)",
+                                    connection.Execute("INSERT INTO KinematicTable (KinID, MachineID, F0, BPFO1, BPFI1, BSF1, FTF1, BPFO2, BPFI2, BSF2, FTF2, Fpc1, Bear1, Bear2, PointID, Units) VALUES (@KinID, @MachineID, @F0, @BPFO1, @BPFI1, @BSF1, @FTF1, @BPFO2, @BPFI2, @BSF2, @FTF2, @Fpc1, @Bear1, @Bear2, @PointID, @Units)",
                                         new { KinID = Guid.NewGuid(), MachineID = MachineID, F0 = FrecMesh, BPFO1 = FrecMesh * bear.BPFO1, BPFI1 = FrecMesh * bear.BPFI1, BSF1 = FrecMesh * bear.BSF1, FTF1 = FrecMesh * bear.FTF1, BPFO2 = FrecMesh * bear.BPFO2, BPFI2 = FrecMesh * bear.BPFI2, BSF2 = FrecMesh * bear.BSF2, FTF2 = FrecMesh * bear.FTF2, Fpc1 = FrecPuly1, Bear1 = bear.Bear1, Bear2 = bear.Bear2, PointID = Points[i].PointID, Units = unit });
                                 }
                             }
@@ -1213,7 +1211,7 @@ namespace BrataVan.DataAccess
                                 {
                                     using (IDbConnection connection = new SqlConnection(DBName.connectionString))
                                     {
-                                        int temp = connection.Execute("INSERT INTO KinematicTable (KinID, MachineID, F0, Fpc2, PointID, Units) VALUES (@KinID, @MachineID, @F0, @Fpc2, @PointID, @Units)",
+                                        connection.Execute("INSERT INTO KinematicTable (KinID, MachineID, F0, Fpc2, PointID, Units) VALUES (@KinID, @MachineID, @F0, @Fpc2, @PointID, @Units)",
                                             new { KinID = Guid.NewGuid(), MachineID = MachineID, F0 = FrecMesh, Fpc2 = FrecPuly2, PointID = Points[i].PointID, Units = unit });
                                     }
                                 }
@@ -1221,7 +1219,7 @@ namespace BrataVan.DataAccess
                                 {
                                     using (IDbConnection connection = new SqlConnection(DBName.connectionString))
                                     {
-                                        int temp = connection.Execute("INSERT INTO KinematicTable (KinID, MachineID, F0, BPFO1, BPFI1, BSF1, FTF1, BPFO2, BPFI2, BSF2, FTF2, Fpc2, Bear1, Bear2, PointID, Units) VALUES (@KinID, @MachineID, @F0, @BPFO1, @BPFI1, @BSF1, @FTF1, @BPFO2, @BPFI2, @BSF2, @FTF2, @Fpc2, @Bear1, @Bear2, @PointID, @Units)",
+                                        connection.Execute("INSERT INTO KinematicTable (KinID, MachineID, F0, BPFO1, BPFI1, BSF1, FTF1, BPFO2, BPFI2, BSF2, FTF2, Fpc2, Bear1, Bear2, PointID, Units) VALUES (@KinID, @MachineID, @F0, @BPFO1, @BPFI1, @BSF1, @FTF1, @BPFO2, @BPFI2, @BSF2, @FTF2, @Fpc2, @Bear1, @Bear2, @PointID, @Units)",
                                             new { KinID = Guid.NewGuid(), MachineID = MachineID, F0 = FrecMesh, BPFO1 = FrecMesh * bear.BPFO1, BPFI1 = FrecMesh * bear.BPFI1, BSF1 = FrecMesh * bear.BSF1, FTF1 = FrecMesh * bear.FTF1, BPFO2 = FrecMesh * bear.BPFO2, BPFI2 = FrecMesh * bear.BPFI2, BSF2 = FrecMesh * bear.BSF2, FTF2 = FrecMesh * bear.FTF2, Fpc2 = FrecPuly2, Bear1 = bear.Bear1, Bear2 = bear.Bear2, PointID = Points[i].PointID, Units = unit });
                                     }
                                 }
@@ -1232,7 +1230,7 @@ namespace BrataVan.DataAccess
                                 {
                                     using (IDbConnection connection = new SqlConnection(DBName.connectionString))
                                     {
-                                        int temp = connection.Execute("INSERT INTO KinematicTable (KinID, MachineID, F0, PointID, Units) VALUES (@KinID, @MachineID, @F0, @PointID, @Units)",
+                                        connection.Execute("INSERT INTO KinematicTable (KinID, MachineID, F0, PointID, Units) VALUES (@KinID, @MachineID, @F0, @PointID, @Units)",
                                             new { KinID = Guid.NewGuid(), MachineID = MachineID, F0 = FrecMesh, PointID = Points[i].PointID, Units = unit });
                                     }
                                 }
@@ -1240,7 +1238,7 @@ namespace BrataVan.DataAccess
                                 {
                                     using (IDbConnection connection = new SqlConnection(DBName.connectionString))
                                     {
-                                        int temp = connection.Execute("INSERT INTO KinematicTable (KinID, MachineID, F0, BPFO1, BPFI1, BSF1, FTF1, BPFO2, BPFI2, BSF2, FTF2, Bear1, Bear2, PointID, Units) VALUES (@KinID, @MachineID, @F0, @BPFO1, @BPFI1, @BSF1, @FTF1, @BPFO2, @BPFI2, @BSF2, @FTF2, @Bear1, @Bear2, @PointID, @Units)",
+                                        connection.Execute("INSERT INTO KinematicTable (KinID, MachineID, F0, BPFO1, BPFI1, BSF1, FTF1, BPFO2, BPFI2, BSF2, FTF2, Bear1, Bear2, PointID, Units) VALUES (@KinID, @MachineID, @F0, @BPFO1, @BPFI1, @BSF1, @FTF1, @BPFO2, @BPFI2, @BSF2, @FTF2, @Bear1, @Bear2, @PointID, @Units)",
                                             new { KinID = Guid.NewGuid(), MachineID = MachineID, F0 = FrecMesh, BPFO1 = FrecMesh * bear.BPFO1, BPFI1 = FrecMesh * bear.BPFI1, BSF1 = FrecMesh * bear.BSF1, FTF1 = FrecMesh * bear.FTF1, BPFO2 = FrecMesh * bear.BPFO2, BPFI2 = FrecMesh * bear.BPFI2, BSF2 = FrecMesh * bear.BSF2, FTF2 = FrecMesh * bear.FTF2, Bear1 = bear.Bear1, Bear2 = bear.Bear2, PointID = Points[i].PointID, Units = unit });
                                     }
                                 }
@@ -1259,7 +1257,7 @@ namespace BrataVan.DataAccess
                 string sql = @"INSERT INTO InterventionTable(ID, ComponentID, DateOpened, DateClosed, InterventionType, Responsible, Details, Summary) 
 									VALUES(@ID, @ComponentID, @DateOpened, @DateClosed, @InterventionType, @Responsible, @Details, @Summary)";
 
-                var temp = connection.Execute(sql, new { ID = intervention.ID, ComponentID = intervention.ComponentID, DateOpened = intervention.DateOpened, DateClosed = intervention.DateClosed, InterventionType = intervention.InterventionType, Responsible = intervention.Responsible, Details = intervention.Details, Summary = intervention.Summary });
+                connection.Execute(sql, new { ID = intervention.ID, ComponentID = intervention.ComponentID, DateOpened = intervention.DateOpened, DateClosed = intervention.DateClosed, InterventionType = intervention.InterventionType, Responsible = intervention.Responsible, Details = intervention.Details, Summary = intervention.Summary });
             }
         }
 
@@ -1275,7 +1273,7 @@ namespace BrataVan.DataAccess
 
                 string sql = "INSERT INTO ReportComponents (ReportComponentId, ReportID, CompID, CompName, Status, Rating, Observation, Diagnostic, Recommendation, Action, Date, Picture) VALUES (@ReportComponentId, @ReportID, @CompID, @CompName, @Status, @Rating, @Observation, @Diagnostic, @Recommendation, @Action, @Date, @Picture)";
 
-                var temp = connection.Execute(sql, new { ReportComponentId = subReport.ReportComponentId, ReportID = subReport.ReportID, CompID = subReport.CompID, CompName = subReport.CompName, Status = subReport.Status, 
+                connection.Execute(sql, new { ReportComponentId = subReport.ReportComponentId, ReportID = subReport.ReportID, CompID = subReport.CompID, CompName = subReport.CompName, Status = subReport.Status, 
                     Rating = subReport.Rating, Observation = subReport.Observation, Diagnostic = subReport.Diagnostic, Recommendation = subReport.Recommendation, Action = subReport.Action, 
                     Date = subReport.Date, Picture = subReport.Picture });
             }
@@ -1301,7 +1299,7 @@ namespace BrataVan.DataAccess
                                                (@TypeID
                                                ,@TypeBris)";
 
-                    int resultf1 = connection.Execute(sql1, new
+                    connection.Execute(sql1, new
                     {
                         TypeID = TypeID,
                         TypeBris = "Lorem ipsum dolor sit amet, consectetur adipiscing elit. Suspendisse ut auctor tellus, bibendum lacinia sem. Nulla mollis euismod risus, \n                                     eget bibendum orci porta eu. Nam ullamcorper mi quis blandit interdum."
@@ -1327,7 +1325,7 @@ namespace BrataVan.DataAccess
                     string sql1 = @"DELETE FROM [dbo].[TypeBrisTable]
                                               WHERE TypeID = @TypeID ";
 
-                    int resultf1 = connection.Execute(sql1, new
+                    connection.Execute(sql1, new
                     {
                         TypeID = TypeID
                     });
@@ -1504,7 +1502,7 @@ namespace BrataVan.DataAccess
                                WHERE MachineID = @MachineID";
                 using (IDbConnection connection = new SqlConnection(DBName.connectionString))
                 {
-                    int temp = connection.Execute(sql, new
+                    connection.Execute(sql, new
                     {
                         Picture = machine.Picture,
                         Power = machine.Power,
@@ -1539,7 +1537,7 @@ namespace BrataVan.DataAccess
                                WHERE MachineID = @MachineID";
                 using (IDbConnection connection = new SqlConnection(DBName.connectionString))
                 {
-                    int temp = connection.Execute(sql, new
+                    connection.Execute(sql, new
                     {
                         Picture = Picture,
                         MachineID = MachineId
@@ -1574,7 +1572,7 @@ namespace BrataVan.DataAccess
 
                 using (IDbConnection connection = new SqlConnection(DBName.connectionString))
                 {
-                    int temp = connection.Execute(sql, new { ReportComponentId = subReport.ReportComponentId, ReportID = subReport.ReportID, CompID = subReport.CompID, CompName = subReport.CompName, Status = subReport.Status, Observation = subReport.Observation, Diagnostic = subReport.Diagnostic, Recommendation = subReport.Recommendation, Action = subReport.Action, Date = subReport.Date, Picture = subReport.Picture });
+                    connection.Execute(sql, new { ReportComponentId = subReport.ReportComponentId, ReportID = subReport.ReportID, CompID = subReport.CompID, CompName = subReport.CompName, Status = subReport.Status, Observation = subReport.Observation, Diagnostic = subReport.Diagnostic, Recommendation = subReport.Recommendation, Action = subReport.Action, Date = subReport.Date, Picture = subReport.Picture });
                 }
             }
             catch (System.Data.SqlClient.SqlException ex)
@@ -1601,7 +1599,7 @@ namespace BrataVan.DataAccess
 
                 using (IDbConnection connection = new SqlConnection(DBName.connectionString))
                 {
-                    int temp = connection.Execute(sql, new { ReportComponentId = ReportComponentId, ShowDate = ShowDate });
+                    connection.Execute(sql, new { ReportComponentId = ReportComponentId, ShowDate = ShowDate });
                 }
             }
             catch (System.Data.SqlClient.SqlException ex)
@@ -1629,7 +1627,7 @@ namespace BrataVan.DataAccess
 
                 using (IDbConnection connection = new SqlConnection(DBName.connectionString))
                 {
-                    int temp = connection.Execute(sql, new { guid = guid.ToString(), value });
+                    connection.Execute(sql, new { guid = guid.ToString(), value });
                 }
 
                 result = true;
@@ -1686,7 +1684,7 @@ namespace BrataVan.DataAccess
 
                 // If no sub-report matches, the subquery gives NULL and the report rating becomes
                 // NULL.
-                var temp = connection.Execute(sql, new { ReportID = subRep.ReportID, ComponentID = subRep.CompID, Date = subRep.Date });
+                connection.Execute(sql, new { ReportID = subRep.ReportID, ComponentID = subRep.CompID, Date = subRep.Date });
             }
         }
         /// <summary>
@@ -1707,7 +1705,7 @@ namespace BrataVan.DataAccess
                                                   OrderImage = @OrderImage
                                    WHERE ReportComponentAttachmentId = @ReportComponentAttachmentId";
 
-                    int temp = connection.Execute(sql, new
+                    connection.Execute(sql, new
                     {
                         ReportComponentAttachmentId = attachement.ReportComponentAttachmentId,
                         Annotation = attachement.Annotation,
@@ -1743,7 +1741,7 @@ namespace BrataVan.DataAccess
                                                ,@ShowImageReport
                                                ,@OrderImage)";
 
-                    int temp = connection.Execute(sql, new { ReportComponentAttachmentId = attachement.ReportComponentAttachmentId, ReportComponentId = attachement.ReportComponentId, Name = attachement.Name, Point = attachement.Point, Dir = attachement.Dir, Type = attachement.Type, TypeDetails = attachement.TypeDetails, Annotation = attachement.Annotation, Picture = attachement.Picture, ShowImageReport = attachement.ShowImageReport, OrderImage = attachement.OrderImage });
+                    connection.Execute(sql, new { ReportComponentAttachmentId = attachement.ReportComponentAttachmentId, ReportComponentId = attachement.ReportComponentId, Name = attachement.Name, Point = attachement.Point, Dir = attachement.Dir, Type = attachement.Type, TypeDetails = attachement.TypeDetails, Annotation = attachement.Annotation, Picture = attachement.Picture, ShowImageReport = attachement.ShowImageReport, OrderImage = attachement.OrderImage });
                 }
             }
         }
@@ -1818,7 +1816,7 @@ namespace BrataVan.DataAccess
                                SET Courant = @PositionOring
                                WHERE ComponentID = @ComponentID_Oring";
 
-                int temp = connection.Execute(sql, new { PositionDest = PositionDest, ComponentID_Dest = ComponentID_Dest, PositionOring = PositionOring, ComponentID_Oring = ComponentID_Oring });
+                connection.Execute(sql, new { PositionDest = PositionDest, ComponentID_Dest = ComponentID_Dest, PositionOring = PositionOring, ComponentID_Oring = ComponentID_Oring });
             }
         }
 
@@ -1831,7 +1829,7 @@ namespace BrataVan.DataAccess
                                SET Courant = @Position
                                WHERE ComponentID = @ComponentID";
 
-                int temp = connection.Execute(sql, new { Position = Position, ComponentID = ComponentID});
+                connection.Execute(sql, new { Position = Position, ComponentID = ComponentID});
             }
         }
         #endregion update SQL
