@@ -679,7 +679,7 @@ namespace BrataVan
             {
 
                 lblAttachments.ForeColor = Color.White;
-                lblExtras.ForeColor = Color.FromArgb(68, 114, 196);
+                lblExtras.ForeColor = BetavibColors.SelectedButton;
 
                 // Only one of columns 2 and 3 gets width 30 at a time, so the picture area and the
                 // history grids swap space.
@@ -699,7 +699,7 @@ namespace BrataVan
             }
             else
             {
-                lblAttachments.ForeColor = Color.FromArgb(68, 114, 196);
+                lblAttachments.ForeColor = BetavibColors.SelectedButton;
                 lblExtras.ForeColor = Color.White;
 
                 tableLayoutPanel_Analysis.ColumnStyles[2].Width = 30;

@@ -196,8 +196,7 @@ namespace BrataVan
             {
                 foreach (DataGridViewRow dr in dgMachineLists.Rows)
                 {
-                    // Cells[2] is MachineIDColumn, the third column of dgMachineLists.
-                    if (dr.Cells[2].Value.ToString() == selectedMachine.MachineID.ToString())
+                    if (dr.Cells["MachineIDColumn"].Value.ToString() == selectedMachine.MachineID.ToString())
                     {
                         selectedRowIndex = dr.Index;
                         break;
@@ -495,7 +494,7 @@ namespace BrataVan
             // grease buttons may be added to it.
             foreach (Button b in flowLayoutPanel_GreasingPoints.Controls)
             {
-                b.BackColor = Color.FromArgb(46, 204, 113);
+                b.BackColor = kindaGreen;
                 da.updatePointGrease(new Guid(b.Tag.ToString()), 0);
             }
         }
