@@ -62,14 +62,14 @@ namespace BrataVan
 
 
             var ProcessDirectory = new DirectoryInfo(Application.StartupPath);
-            FileInfo file1 = new FileInfo(ProcessDirectory.FullName + "\\database.txt");
-            FileInfo file3 = new FileInfo(ProcessDirectory.FullName + "\\Settings.json");
+            FileInfo databaseFile = new FileInfo(ProcessDirectory.FullName + "\\database.txt");
+            FileInfo settingsFile = new FileInfo(ProcessDirectory.FullName + "\\Settings.json");
 
             // A database.txt missing beside the program is looked for in the parent folder.
-            if (file1.Exists == false)
+            if (databaseFile.Exists == false)
             {
-                file1 = new FileInfo(ProcessDirectory.Parent.FullName + "\\database.txt");
-                if (file1.Exists == false)
+                databaseFile = new FileInfo(ProcessDirectory.Parent.FullName + "\\database.txt");
+                if (databaseFile.Exists == false)
                 {
                     MessageBox.Show("Couldn't find a database.txt file either in the parent folder, nor in the current folder.", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     Environment.Exit(1);
@@ -80,10 +80,10 @@ namespace BrataVan
 
 
             // Settings.json too is looked for beside the program, then in the parent folder.
-            if (file3.Exists == false)
+            if (settingsFile.Exists == false)
             {
-                file3 = new FileInfo(ProcessDirectory.Parent.FullName + "\\Settings.json");
-                if (file3.Exists == false)
+                settingsFile = new FileInfo(ProcessDirectory.Parent.FullName + "\\Settings.json");
+                if (settingsFile.Exists == false)
                 {
                     MessageBox.Show("Couldn't find a Settings.json file either in the parent folder, nor in the current folder.", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     Environment.Exit(1);
@@ -97,7 +97,7 @@ namespace BrataVan
             AppSource = appSource;
 
             // The file is opened where the existence check found it.
-            SettingsJson<ReportSettings> setJson = new SettingsJson<ReportSettings>(file3.FullName);
+            SettingsJson<ReportSettings> setJson = new SettingsJson<ReportSettings>(settingsFile.FullName);
 
             Theme = setJson.GetJsonSettings().Theme;
             SortMachineTree = setJson.GetJsonSettings().MachineTreeSorting;
@@ -111,7 +111,7 @@ namespace BrataVan
 
             // Lines are zero-based: index 1 holds the database name, 2 to 8 the optional site,
             // plant, route, department, machine, point and measurement.
-            string[] lines = File.ReadAllLines(file1.FullName, Encoding.UTF8);
+            string[] lines = File.ReadAllLines(databaseFile.FullName, Encoding.UTF8);
 
             if (lines.Length > 0)
             {
@@ -126,7 +126,7 @@ namespace BrataVan
                 else
                 {
                     MessageBox.Show("You must write the DataBase's Name in the second line of the file database.txt." +
-                                                Environment.NewLine + Environment.NewLine + file1.FullName, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                                Environment.NewLine + Environment.NewLine + databaseFile.FullName, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     Environment.Exit(1);
                     return ;
                 }
@@ -161,7 +161,7 @@ namespace BrataVan
                 // An empty file reaches this branch, but the index-9 read above is skipped only
                 // here.
                 MessageBox.Show("You must write the DataBase's Name in the second line of the file database.txt." +
-                                            Environment.NewLine + Environment.NewLine + file1.FullName, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                            Environment.NewLine + Environment.NewLine + databaseFile.FullName, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 Environment.Exit(1);
             }
         }
@@ -171,24 +171,24 @@ namespace BrataVan
             var ProcessDirectory = new DirectoryInfo(Application.StartupPath);
             // The trailing backslash makes DirectoryName the Pictures folder itself, so the names
             // below are joined onto Pictures.
-            FileInfo file1 = new FileInfo(ProcessDirectory.FullName + "\\Pictures\\");
+            FileInfo pictures = new FileInfo(ProcessDirectory.FullName + "\\Pictures\\");
 
             // Each file is removed only if present, so running this when nothing is there does
             // nothing.
-            if (File.Exists(Path.Combine(file1.DirectoryName, "15340 RECALLOR 2012.jpg")))
-                File.Delete(Path.Combine(file1.DirectoryName, "15340 RECALLOR 2012.jpg"));
-            if (File.Exists(Path.Combine(file1.DirectoryName, "15340 RECALLOR 2012.png")))
-                File.Delete(Path.Combine(file1.DirectoryName, "15340 RECALLOR 2012.png"));
-            if (File.Exists(Path.Combine(file1.DirectoryName, "15340 RECALLOR 2012-Moteur.jpg")))
-                File.Delete(Path.Combine(file1.DirectoryName, "15340 RECALLOR 2012-Moteur.jpg"));
-            if (File.Exists(Path.Combine(file1.DirectoryName, "21900 2014.JPG")))
-                File.Delete(Path.Combine(file1.DirectoryName, "21900 2014.JPG"));
-            if (File.Exists(Path.Combine(file1.DirectoryName, "FAN 15340.jpg")))
-                File.Delete(Path.Combine(file1.DirectoryName, "FAN 15340.jpg"));
-            if (File.Exists(Path.Combine(file1.DirectoryName, "FAN 15340-MOTOR.jpg")))
-                File.Delete(Path.Combine(file1.DirectoryName, "FAN 15340-MOTOR.jpg"));
-            if (File.Exists(Path.Combine(file1.DirectoryName, "FAN 15340-MOTOR.png")))
-                File.Delete(Path.Combine(file1.DirectoryName, "FAN 15340-MOTOR.png"));
+            if (File.Exists(Path.Combine(pictures.DirectoryName, "15340 RECALLOR 2012.jpg")))
+                File.Delete(Path.Combine(pictures.DirectoryName, "15340 RECALLOR 2012.jpg"));
+            if (File.Exists(Path.Combine(pictures.DirectoryName, "15340 RECALLOR 2012.png")))
+                File.Delete(Path.Combine(pictures.DirectoryName, "15340 RECALLOR 2012.png"));
+            if (File.Exists(Path.Combine(pictures.DirectoryName, "15340 RECALLOR 2012-Moteur.jpg")))
+                File.Delete(Path.Combine(pictures.DirectoryName, "15340 RECALLOR 2012-Moteur.jpg"));
+            if (File.Exists(Path.Combine(pictures.DirectoryName, "21900 2014.JPG")))
+                File.Delete(Path.Combine(pictures.DirectoryName, "21900 2014.JPG"));
+            if (File.Exists(Path.Combine(pictures.DirectoryName, "FAN 15340.jpg")))
+                File.Delete(Path.Combine(pictures.DirectoryName, "FAN 15340.jpg"));
+            if (File.Exists(Path.Combine(pictures.DirectoryName, "FAN 15340-MOTOR.jpg")))
+                File.Delete(Path.Combine(pictures.DirectoryName, "FAN 15340-MOTOR.jpg"));
+            if (File.Exists(Path.Combine(pictures.DirectoryName, "FAN 15340-MOTOR.png")))
+                File.Delete(Path.Combine(pictures.DirectoryName, "FAN 15340-MOTOR.png"));
         }
 
         #endregion Method

@@ -19,7 +19,7 @@ namespace BrataVan
         private ctrReportComponent _ctrReportComponent;
         public THOR_Offline_Monitor.Entities.ReportComponents subReport { get; set; }
         private bool ShowDate = true;
-        private int textAttachament;
+        private int countPicture;
         private BrataVan.DataAccess.DataAccess da = new BrataVan.DataAccess.DataAccess();
         private bool FirstControlsLoad = false;
 
@@ -34,7 +34,7 @@ namespace BrataVan
         /// Both strings are trimmed because they are matched against colour names and "YELLOW", so
         /// they must not be null.
         /// </summary>
-        public ctrAlarm(DateTime _date, string _status, string _rating, bool _showDate, THOR_Offline_Monitor.Entities.ReportComponents _subReport, frmMainNewUI frmMainNewUI, ctrReportComponent ctrReportComponent, int _TextAttachament)
+        public ctrAlarm(DateTime _date, string _status, string _rating, bool _showDate, THOR_Offline_Monitor.Entities.ReportComponents _subReport, frmMainNewUI frmMainNewUI, ctrReportComponent ctrReportComponent, int _CountPicture)
         {
             _frmMainNewUI = frmMainNewUI;
             _ctrReportComponent = ctrReportComponent;
@@ -44,7 +44,7 @@ namespace BrataVan
             rating = _rating.TrimEnd();
             ShowDate = _showDate;
             subReport = _subReport;
-            textAttachament = _TextAttachament;
+            countPicture = _CountPicture;
 
         }
 
@@ -130,11 +130,11 @@ namespace BrataVan
             pRating.BackColor = BetavibColors.FromName(rating);
             pRating.Tag = Array.IndexOf(new[] { "GREEN", "YELLOW", "ORANGE", "RED" }, rating.ToUpper()).ToString();
             lblStatus.BackColor = BetavibColors.FromName(status);
-            if (textAttachament >0)
+            if (countPicture >0)
             {
                 // Shows the attachment count followed by a paperclip glyph; it is shown only when
                 // there is at least one attachment.
-                lblStatus.Symbol = textAttachament.ToString() + "\uF0C6";
+                lblStatus.Symbol = countPicture.ToString() + "\uF0C6";
             }
             lblStatus.Text = date.ToShortDateString();
             chkShowDateReport.Checked = ShowDate;

@@ -44,7 +44,7 @@ namespace BrataVan
         /// This is false only while chkSelectAllDates_CheckedChanged is setting child checkboxes.
         /// It stops SelectCheckedAllDates from recounting part-way through.
         /// </summary>
-        private bool ChkSelectAllDates_CheckedChanged = true;
+        private bool RecountCheckedDates = true;
         public List<ReportComponentAttachements> Attachments
         {
             get
@@ -281,12 +281,12 @@ namespace BrataVan
                 // A failed image decode is ignored, and the previous background image stays.
                 try
                 {
-                    var dt = selectedSubReport.Picture;
-                    if (dt == null)
+                    var picture = selectedSubReport.Picture;
+                    if (picture == null)
                         pBox.BackgroundImage = Properties.Resources.Image_placehorlderPNG;
                     else
                     {
-                        MemoryStream ms = new MemoryStream(dt);
+                        MemoryStream ms = new MemoryStream(picture);
                         pBox.BackgroundImage = Image.FromStream(ms);
                     }
                 }
@@ -381,9 +381,9 @@ namespace BrataVan
             {
                 // The first row returned decides the date shown; the order comes from the data
                 // access query.
-                var ComponentIdFirst = rcList.FirstOrDefault().ReportID;
-                _frmMainNewUI.ChangeTabDateComponents(ComponentIdFirst);
-                loadPrevious(ComponentIdFirst);
+                var ReportIdFirst = rcList.FirstOrDefault().ReportID;
+                _frmMainNewUI.ChangeTabDateComponents(ReportIdFirst);
+                loadPrevious(ReportIdFirst);
             }
             else
             {
@@ -401,9 +401,9 @@ namespace BrataVan
 
             if (rcList.Count != 0)
             {
-                var ComponentIdFirst = rcList.FirstOrDefault().ReportID;
-                _frmMainNewUI.ChangeTabDateComponents(ComponentIdFirst);
-                loadPrevious(ComponentIdFirst);
+                var ReportIdFirst = rcList.FirstOrDefault().ReportID;
+                _frmMainNewUI.ChangeTabDateComponents(ReportIdFirst);
+                loadPrevious(ReportIdFirst);
             }
             else
             {
@@ -442,12 +442,12 @@ namespace BrataVan
             // reaching the placeholder branch below.
             if (!Attachments[index].Picture.Equals(DBNull.Value))
             {
-                var dt = Attachments[index].Picture;
-                if (dt == null)
+                var picture = Attachments[index].Picture;
+                if (picture == null)
                     pBox.BackgroundImage = Properties.Resources.Image_placehorlderPNG;
                 else
                 {
-                    MemoryStream ms = new MemoryStream(dt);
+                    MemoryStream ms = new MemoryStream(picture);
                     pBox.BackgroundImage = Image.FromStream(ms);
                 }
             }
@@ -975,20 +975,20 @@ namespace BrataVan
             {
                 foreach (ctrAlarm c in flowLayoutStatusAndRating.Controls)
                 {
-                    foreach (object F in c.Controls[0].Controls)
+                    foreach (object child in c.Controls[0].Controls)
                     {
                         // Child checkboxes are found by type name under the first inner control of
                         // each ctrAlarm. A change to that layout makes this silently match
                         // nothing.
-                        if (F.GetType().ToString() == "DevComponents.DotNetBar.Controls.CheckBoxX")
+                        if (child.GetType().ToString() == "DevComponents.DotNetBar.Controls.CheckBoxX")
                         {
                             // The flag is cleared around each child change, so
                             // SelectCheckedAllDates, presumably called back from a child, does not
                             // recount while the loop is still flipping boxes.
-                            ChkSelectAllDates_CheckedChanged = false;
-                            DevComponents.DotNetBar.Controls.CheckBoxX ChkDate = (DevComponents.DotNetBar.Controls.CheckBoxX)F;
+                            RecountCheckedDates = false;
+                            DevComponents.DotNetBar.Controls.CheckBoxX ChkDate = (DevComponents.DotNetBar.Controls.CheckBoxX)child;
                             ChkDate.Checked = chkSelectAllDates.Checked;
-                            ChkSelectAllDates_CheckedChanged = true;
+                            RecountCheckedDates = true;
                         }
                     }
                 }
@@ -997,18 +997,18 @@ namespace BrataVan
 
         public void SelectCheckedAllDates()
         {
-            if (ChkSelectAllDates_CheckedChanged)
+            if (RecountCheckedDates)
             {
                 var SelectCount = 0;
                 var NoSelectCount = 0;
                 int dateCount = flowLayoutStatusAndRating.Controls.Count;
                 foreach (ctrAlarm c in flowLayoutStatusAndRating.Controls)
                 {
-                    foreach (object F in c.Controls[0].Controls)
+                    foreach (object child in c.Controls[0].Controls)
                     {
-                        if (F.GetType().ToString() == "DevComponents.DotNetBar.Controls.CheckBoxX")
+                        if (child.GetType().ToString() == "DevComponents.DotNetBar.Controls.CheckBoxX")
                         {
-                            DevComponents.DotNetBar.Controls.CheckBoxX ChkDate = (DevComponents.DotNetBar.Controls.CheckBoxX)F;
+                            DevComponents.DotNetBar.Controls.CheckBoxX ChkDate = (DevComponents.DotNetBar.Controls.CheckBoxX)child;
 
                             if (ChkDate.Checked)
                             {

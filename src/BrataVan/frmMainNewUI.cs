@@ -28,7 +28,7 @@ namespace BrataVan
         private int selectReportIndex = -1;
         private Guid MachineID = Guid.Parse("7B987DA2-4522-464A-8B91-41E41255809D");
 
-        private int panelWidth;
+        private int panelHeight;
         private bool Hidden;
         Machine selectedMachine;
         private List<THOR_Offline_Monitor.Entities.Component> _comps;
@@ -73,8 +73,8 @@ namespace BrataVan
             UpdatesortMachineNumber();
             groupPanel_Machine.Text = "";
             groupPanelComponents.Text = "";
-            // panelWidth holds the slider's full height, the target used when it reopens.
-            panelWidth = panelSlider.Height;
+            // panelHeight holds the slider's full height, the target used when it reopens.
+            panelHeight = panelSlider.Height;
             Hidden = false;
             _OriginaCellFiletiringCombosHeight = tableLayoutPanelLeftPanelGrids.RowStyles[3].Height;
             tableLayoutPanelLeftPanelGrids.RowStyles[3].Height = 0;
@@ -266,7 +266,7 @@ namespace BrataVan
 
         /// <summary>
         /// Animates the grease panel 5 px per tick (30 ms interval). It opens until it reaches its
-        /// original height in panelWidth, or closes to 0. Example: a 92 px panel takes 19 ticks,
+        /// original height in panelHeight, or closes to 0. Example: a 92 px panel takes 19 ticks,
         /// about 0.55 s, to close.
         /// </summary>
         private void timer1_Tick(object sender, EventArgs e)
@@ -274,7 +274,7 @@ namespace BrataVan
             if (Hidden)
             {
                 panelSlider.Height = panelSlider.Height + 5;
-                if (panelSlider.Height >= panelWidth)
+                if (panelSlider.Height >= panelHeight)
                 {
                     timer1.Stop();
                     Hidden = false;
@@ -390,12 +390,12 @@ namespace BrataVan
             selectedMachine.Power = string.IsNullOrWhiteSpace(dInputPower.Text) ? 0 : Convert.ToDecimal(dInputPower.Text);
             selectedMachine.PowerUnit = cBoxPowerUnit.Text;
             selectedMachine.IsoCat = string.IsNullOrWhiteSpace(dInputISO.Text) ? 0 : Convert.ToInt32(dInputISO.Text);
-            // An installation date outside the SQL datetime range falls back to the first
-            // measurement date, and then to now.
+            // An installation date outside the SQL datetime range falls back to the machine's
+            // first report date, and then to now.
             if (!IsValidSqlDatetime(selectedMachine.InstallationDate.ToString()))
             {
              
-                selectedMachine.InstallationDate = da.GetFirstDateMeasureByMachine(selectedMachine.MachineID);
+                selectedMachine.InstallationDate = da.GetFirstReportDateByMachine(selectedMachine.MachineID);
                 if (!IsValidSqlDatetime(selectedMachine.InstallationDate.ToString()))
                 {
                     selectedMachine.InstallationDate = DateTime.Now;
@@ -798,8 +798,8 @@ namespace BrataVan
                 buttonComponent.BackgroundStyle.CornerType = lblMachineTitle.BackgroundStyle.CornerType;
                 buttonComponent.Click += new System.EventHandler(this.ComponentButton_Click);
                 buttonComponentVisibility.Click += new System.EventHandler(this.ComponentVisibility_Click);
-                buttonComponent.MouseMove += new MouseEventHandler(MouseMove);
-                buttonComponentVisibility.MouseMove += new MouseEventHandler(MouseMove);
+                buttonComponent.MouseMove += new MouseEventHandler(ComponentButton_MouseMove);
+                buttonComponentVisibility.MouseMove += new MouseEventHandler(ComponentButton_MouseMove);
                 buttonComponent.DragEnter += new DragEventHandler(this.ComponentButton_DragEnter);
                 buttonComponentVisibility.DragEnter += new DragEventHandler(this.ComponentButton_DragEnter);
                 tableLayoutPanelbutton.Controls.Add(buttonComponentVisibility, 0, 0);
@@ -894,7 +894,7 @@ namespace BrataVan
         /// <summary>
         /// Any move with the left button held starts dragging the button's parent container.
         /// </summary>
-        private void MouseMove(object sender, MouseEventArgs e)
+        private void ComponentButton_MouseMove(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
                 Dragging(((Control)sender).Parent);
@@ -937,15 +937,15 @@ namespace BrataVan
             var itemBelow = destinationControl.GetChildAtPoint(p);
             // GetChildIndex with false returns -1 instead of throwing when no child sits under the
             // drop point; the button then goes last.
-            int originalindex = destinationControl.Controls.GetChildIndex(itemBelow, false); //Gets destino index
-            if (originalindex == -1) originalindex = destinationControl.Controls.Count - 1;
-            int Clikedindex = destinationControl.Controls.GetChildIndex(draggedContainer, false); //Gets origin index
+            int destinationIndex = destinationControl.Controls.GetChildIndex(itemBelow, false); //Gets destino index
+            if (destinationIndex == -1) destinationIndex = destinationControl.Controls.Count - 1;
+            int draggedIndex = destinationControl.Controls.GetChildIndex(draggedContainer, false); //Gets origin index
             //Then will replace the Control in the index 
-            destinationControl.Controls.SetChildIndex(draggedContainer, originalindex);
+            destinationControl.Controls.SetChildIndex(draggedContainer, destinationIndex);
             flowLayoutPanel_ComponentsButtons.Refresh(); //We are forcying to refresh to see the changes on the layout
             // The database is updated only when the position actually changed, so dropping a
             // button onto itself writes nothing.
-            if (!(originalindex == Clikedindex))
+            if (!(destinationIndex == draggedIndex))
             {
                 try
                 {
@@ -1957,8 +1957,8 @@ namespace BrataVan
         {
             if (LoadFormCompleted)
             {
-                var a = sender as ComboBox;
-                if (a.Text == "CPM")
+                var cmb = sender as ComboBox;
+                if (cmb.Text == "CPM")
                 {
                     //convert hz to cpm
                     dInputSpeed.Text = Math.Round((Convert.ToDouble(dInputSpeed.Text) * 60),2).ToString();
@@ -1978,8 +1978,8 @@ namespace BrataVan
         {
             if (LoadFormCompleted)
             {
-                var a = sender as ComboBox;
-                if (a.Text == "Kw")
+                var cmb = sender as ComboBox;
+                if (cmb.Text == "Kw")
                 {
                     //convert hp to kw
                     dInputPower.Text = Math.Round(Convert.ToDouble(dInputPower.Text) * 0.7457,2).ToString();

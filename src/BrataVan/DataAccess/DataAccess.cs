@@ -1072,10 +1072,9 @@ namespace BrataVan.DataAccess
         }
 
         /// <summary>
-        /// Reads the earliest report date, not a measurement date. With no report, the result is
-        /// DateTime.MinValue.
+        /// The earliest report date of the machine; with no report, the result is DateTime.MinValue.
         /// </summary>
-        public DateTime GetFirstDateMeasureByMachine(Guid MachineID)
+        public DateTime GetFirstReportDateByMachine(Guid MachineID)
         {
             using (IDbConnection connection = new SqlConnection(DBName.connectionString))
             {
@@ -1935,49 +1934,49 @@ namespace BrataVan.DataAccess
                 if (!String.IsNullOrWhiteSpace(SiteName))
                 {
                     whereClause += (String.IsNullOrWhiteSpace(whereClause) ? "" : " AND ") + " PlantTable.SiteName = @SiteName";
-                    SqlParameter sqlProvidedByParameter = new SqlParameter();
-                    sqlProvidedByParameter.ParameterName = "@SiteName";
-                    sqlProvidedByParameter.Value = SiteName;
-                    cmd.Parameters.Add(sqlProvidedByParameter);
+                    SqlParameter sqlParameter = new SqlParameter();
+                    sqlParameter.ParameterName = "@SiteName";
+                    sqlParameter.Value = SiteName;
+                    cmd.Parameters.Add(sqlParameter);
                 }
                 if (!String.IsNullOrWhiteSpace(PlantName))
                 {
                     whereClause += (String.IsNullOrWhiteSpace(whereClause) ? "" : " AND ") + " PlantTable.PlantName = @PlantName";
-                    SqlParameter sqlProvidedByParameter = new SqlParameter();
-                    sqlProvidedByParameter.ParameterName = "@PlantName";
-                    sqlProvidedByParameter.Value = PlantName;
-                    cmd.Parameters.Add(sqlProvidedByParameter);
+                    SqlParameter sqlParameter = new SqlParameter();
+                    sqlParameter.ParameterName = "@PlantName";
+                    sqlParameter.Value = PlantName;
+                    cmd.Parameters.Add(sqlParameter);
                 }
                 if (!String.IsNullOrWhiteSpace(DepartmentName))
                 {
                     whereClause += (String.IsNullOrWhiteSpace(whereClause) ? "" : " AND ") + " DepTable.DepName = @DepName";
-                    SqlParameter sqlProvidedByParameter = new SqlParameter();
-                    sqlProvidedByParameter.ParameterName = "@DepName";
-                    sqlProvidedByParameter.Value = DepartmentName;
-                    cmd.Parameters.Add(sqlProvidedByParameter);
+                    SqlParameter sqlParameter = new SqlParameter();
+                    sqlParameter.ParameterName = "@DepName";
+                    sqlParameter.Value = DepartmentName;
+                    cmd.Parameters.Add(sqlParameter);
                 }
                 if (!String.IsNullOrWhiteSpace(Route))
                 {
                     // The route filter is a join rather than a WHERE term, so it applies even when
                     // no other filter is given.
                     joinClause += " INNER JOIN RouteTable ON MachineTable.MachineID = RouteTable.MachineID AND RouteTable.RouteName = @Route ";
-                    SqlParameter sqlProvidedByParameter = new SqlParameter();
-                    sqlProvidedByParameter.ParameterName = "@Route";
-                    sqlProvidedByParameter.Value = Route;
-                    cmd.Parameters.Add(sqlProvidedByParameter);
+                    SqlParameter sqlParameter = new SqlParameter();
+                    sqlParameter.ParameterName = "@Route";
+                    sqlParameter.Value = Route;
+                    cmd.Parameters.Add(sqlParameter);
                 }
                 if(!String.IsNullOrWhiteSpace(whereClause))
                 {
                     whereClause = " WHERE " + whereClause;
                 }
 
-                string slq = "";
+                string sql = "";
                 String MachineRouteJoinTable = "";
                 String MachineRouteGroupByColumn = "";
                 // Position numbers every machine row by route name, descending. A machine that
                 // belongs to several routes gets one row per route here. The later RowNum = 1 step
                 // keeps only one of them.
-                slq = @"declare @MachineTable table 
+                sql = @"declare @MachineTable table 
                             (
 	                            position int, 
 	                            MachineName nvarchar(100),
@@ -1999,7 +1998,7 @@ namespace BrataVan.DataAccess
                 MachineRouteGroupByColumn = "[Position], ";
                 // Converts report colours to numbers, Red 4 down to Gray 0, so severity can be
                 // ordered. Any other status text becomes NULL.
-                slq += @"declare @ReportsTemp table 
+                sql += @"declare @ReportsTemp table 
                                 (
 	                                ReportId uniqueidentifier, 
 	                                MachineName nvarchar(100),
@@ -2061,7 +2060,7 @@ namespace BrataVan.DataAccess
                 				                           END [StatusNumber], 'false' as AddToReport FROM tempTLB
                                   WHERE RowNum = 1" + ordermachines;
 
-                cmd.CommandText = slq;
+                cmd.CommandText = sql;
                 try
                 {
                     sqlDataAdapter.SelectCommand = cmd;
