@@ -158,8 +158,7 @@ namespace BrataVan
             }
             else
             {
-                // An empty file reaches this branch, but the index-9 read above is skipped only
-                // here.
+                // An empty file has no database name either.
                 MessageBox.Show("You must write the DataBase's Name in the second line of the file database.txt." +
                                             Environment.NewLine + Environment.NewLine + databaseFile.FullName, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 Environment.Exit(1);

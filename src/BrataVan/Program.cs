@@ -27,8 +27,8 @@ namespace BrataVan
 
                 GlobalVariables.DeleteImage();
 
-                // The second argument names the database text file. When it is absent, an empty
-                // path is loaded.
+                // The second argument, when given, is kept as AppSource and handed on to the
+                // report generator.
                 if (Arguments != null && Arguments.Length > 1)
                     GlobalVariables.LoadDatabaseTXTFileContent(Arguments[1]);
                 else
