@@ -411,12 +411,9 @@ namespace BrataVan
         private bool IsValidSqlDatetime(String someval)
         {
             bool returnvalue = false;
-            DateTime tempdate = DateTime.MinValue;
-            DateTime mindatelimit = DateTime.MaxValue;
-            DateTime maxdatelimit = DateTime.MinValue;
-
-            mindatelimit = new DateTime(1753, 1, 1);
-            maxdatelimit = new DateTime(9999, 12, 31, 23, 59, 59, 997);
+            DateTime tempdate;
+            DateTime mindatelimit = new DateTime(1753, 1, 1);
+            DateTime maxdatelimit = new DateTime(9999, 12, 31, 23, 59, 59, 997);
             if (DateTime.TryParse(someval, out tempdate))
             {
                 if ((tempdate >= mindatelimit && tempdate <= maxdatelimit) && tempdate.ToString() != DateTime.MinValue.ToString())

@@ -552,9 +552,7 @@ namespace BrataVan.DataAccess
         {
             using (IDbConnection connection = new SqlConnection(DBName.connectionString))
             {
-                String temp = (connection.ExecuteScalar($"SELECT COUNT(*)  FROM PointTable WHERE MachineID = '{MachineID}'")).ToString();
-
-                return Convert.ToInt32(temp);
+                return Convert.ToInt32(connection.ExecuteScalar($"SELECT COUNT(*)  FROM PointTable WHERE MachineID = '{MachineID}'"));
             }
         }
 
