@@ -133,12 +133,7 @@ namespace BrataVan
                     {
                         return true;
                     }
-                    var newReportAtt = _attachments_OriginalValues.Where(p => p.ReportComponentAttachmentId == reportAtt.ReportComponentAttachmentId).FirstOrDefault();
-                    if (newReportAtt == null)
-                    {
-                        return true;
-                    }
-                    if (reportAtt.Annotation != newReportAtt.Annotation)
+                    if (reportAtt.Annotation != oldReportAtt.Annotation)
                     {
                         return true;
                     }
