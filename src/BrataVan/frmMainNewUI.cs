@@ -142,7 +142,7 @@ namespace BrataVan
 
         /// <summary>
         /// Applies the header checkbox state to every row shown, and to the same machine in
-        /// _FullMachineList, found by name as in DgMachineLists_CellClick.
+        /// _FullMachineList.
         /// </summary>
         private void HeaderCheckBox_Clicked(Object sender, EventArgs e)
         {
@@ -153,8 +153,18 @@ namespace BrataVan
             {
                 DataGridViewCheckBoxCell chk = (DataGridViewCheckBoxCell)dr.Cells["AddToReport"];
                 chk.Value = headerCheckBox.Checked;
-                _FullMachineList.Select("MachineName = '" + dr.Cells["MachineName"].Value?.ToString()?.Replace("'", "''") + "'")[0]["AddToReport"] = headerCheckBox.Checked;
+                FullMachineListRow(dr)["AddToReport"] = headerCheckBox.Checked;
             }
+        }
+
+        /// <summary>
+        /// The row of _FullMachineList for a grid row, found by name, not by grid index, because the
+        /// grid may show a filtered subset. Single quotes are doubled so the name is valid inside a
+        /// DataTable.Select expression, e.g. O'Neil becomes 'O''Neil'.
+        /// </summary>
+        private DataRow FullMachineListRow(DataGridViewRow row)
+        {
+            return _FullMachineList.Select("MachineName = '" + row.Cells["MachineName"].Value?.ToString()?.Replace("'", "''") + "'")[0];
         }
 
         /// <summary>
@@ -1347,10 +1357,7 @@ namespace BrataVan
             {
                 try
                 {
-                    // The row is found in _FullMachineList by name, not by grid index, because the
-                    // grid may show a filtered subset. Single quotes are doubled so the name is
-                    // valid inside a DataTable.Select expression, e.g. O'Neil becomes 'O''Neil'.
-                    int index = _FullMachineList.Rows.IndexOf(_FullMachineList.Select("MachineName = '" + dgMachineLists.Rows[e.RowIndex].Cells["MachineName"].Value?.ToString()?.Replace("'", "''") + "'")[0]);
+                    int index = _FullMachineList.Rows.IndexOf(FullMachineListRow(dgMachineLists.Rows[e.RowIndex]));
                     if (Convert.ToBoolean(dgMachineLists.Rows[e.RowIndex].Cells["AddToReport"].Value))
                     {
                         dgMachineLists.Rows[e.RowIndex].Cells["AddToReport"].Value = false;
