@@ -1797,27 +1797,6 @@ namespace BrataVan.DataAccess
             }
         }
 
-        /// <summary>
-        /// Writes two positions in one batch, so a swap of Courant values is sent as a single
-        /// command.
-        /// </summary>
-        public void UpdatePositionComponent(Guid ComponentID_Dest, int PositionDest, Guid ComponentID_Oring, int PositionOring)
-        {
-            using (IDbConnection connection = new SqlConnection(DBName.connectionString))
-            {
-                string sql = @"UPDATE ComponentTable 
-                               SET Courant = @PositionDest
-                               WHERE ComponentID = @ComponentID_Dest;
-
-                               UPDATE ComponentTable 
-                               SET Courant = @PositionOring
-                               WHERE ComponentID = @ComponentID_Oring";
-
-                connection.Execute(sql, new { PositionDest = PositionDest, ComponentID_Dest = ComponentID_Dest, PositionOring = PositionOring, ComponentID_Oring = ComponentID_Oring });
-            }
-        }
-
-
         public void UpdatePositionComponent(Guid ComponentID, int Position)
         {
             using (IDbConnection connection = new SqlConnection(DBName.connectionString))
